@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace PeldaLin.IEDP.PTDeclaration.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void StartCreatesMainWindowWithBothMenus()
+        {
+            using (MainForm form = Program.CreateMainForm())
+            {
+                Assert.Equal("个人所得税", form.PersonalTaxMenu.Text);
+                Assert.Equal("车船税", form.CarShipTaxMenu.Text);
+            }
+        }
+    }
+}
