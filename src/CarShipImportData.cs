@@ -8,6 +8,7 @@ using PeldaLin.IEDP.BaseClasses;
 using PeldaLin.IEDP.GlobalInfo;
 using PeldaLin.IEDP.MsgService;
 using PeldaLin.IEDP.DataProveder.Service;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace PeldaLin.IEDP.PTDeclaration
 {
@@ -229,19 +230,19 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
                 if (workSheet != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheet);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(workSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheet);
                 }
                 if (workSheets != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheets);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(workSheets)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheets);
                 }
                 if (workbook != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
                 }
                 if (workbooks != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
                 }
                 workSheet = null;
                 workSheets = null;
@@ -250,7 +251,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 if (objApp != null)
                 {
                     objApp.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(objApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(objApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(objApp);
                 }
                 objApp = null;
                 // GC.Collect clears runtime wrappers that were not released by hand, such as
@@ -335,19 +336,19 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
                 if (workSheet != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheet);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(workSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheet);
                 }
                 if (workSheets != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheets);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(workSheets)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheets);
                 }
                 if (workbook != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(workbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
                 }
                 if (workbooks != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(workbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
                 }
                 workSheet = null;
                 workSheets = null;
@@ -356,7 +357,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 if (objApp != null)
                 {
                     objApp.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(objApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(objApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(objApp);
                 }
                 objApp = null;
                 GC.Collect();

@@ -2143,10 +2143,10 @@ namespace PeldaLin.IEDP.PTDeclaration
                 if (xlBooks != null) xlBooks.Close();
                 // References are released from the innermost sheet outward to the application, so
                 // that no wrapper keeps Excel alive.
-                if (xlSheet != null) Marshal.ReleaseComObject(xlSheet);
-                if (xlSheets != null) Marshal.ReleaseComObject(xlSheets);
-                if (xlBook != null) Marshal.ReleaseComObject(xlBook);
-                if (xlBooks != null) Marshal.ReleaseComObject(xlBooks);
+                if (xlSheet != null && Marshal.IsComObject(xlSheet)) Marshal.ReleaseComObject(xlSheet);
+                if (xlSheets != null && Marshal.IsComObject(xlSheets)) Marshal.ReleaseComObject(xlSheets);
+                if (xlBook != null && Marshal.IsComObject(xlBook)) Marshal.ReleaseComObject(xlBook);
+                if (xlBooks != null && Marshal.IsComObject(xlBooks)) Marshal.ReleaseComObject(xlBooks);
                 xlSheet = null;
                 xlSheets = null;
                 xlBook = null;
@@ -2154,7 +2154,7 @@ namespace PeldaLin.IEDP.PTDeclaration
 
                 //关闭Excel应用程序
                 if (xlApp != null) xlApp.Quit();
-                if (xlApp != null) Marshal.ReleaseComObject(xlApp);
+                if (xlApp != null && Marshal.IsComObject(xlApp)) Marshal.ReleaseComObject(xlApp);
 
                 xlApp = null;
 

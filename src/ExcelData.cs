@@ -1371,19 +1371,19 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
                 if (sheet != null)
                 {
-                    Marshal.ReleaseComObject(sheet); //释放 Excel 表
+                    if (Marshal.IsComObject(sheet)) Marshal.ReleaseComObject(sheet); //释放 Excel 表
                 }
                 if (sheets != null)
                 {
-                    Marshal.ReleaseComObject(sheets);//释放表组
+                    if (Marshal.IsComObject(sheets)) Marshal.ReleaseComObject(sheets);//释放表组
                 }
                 if (workbook != null)
                 {
-                    Marshal.ReleaseComObject(workbook);//释放工作簿
+                    if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);//释放工作簿
                 }
                 if (books != null)
                 {
-                    Marshal.ReleaseComObject(books);//释放工作簿组
+                    if (Marshal.IsComObject(books)) Marshal.ReleaseComObject(books);//释放工作簿组
                 }
                 sheet = null;
                 sheets = null;
@@ -1392,7 +1392,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 if (excel != null)
                 {
                     excel.Quit();
-                    Marshal.ReleaseComObject(excel);//释放 Excel 对象
+                    if (Marshal.IsComObject(excel)) Marshal.ReleaseComObject(excel);//释放 Excel 对象
                 }
                 excel = null;
                 GC.Collect();   //强行销毁

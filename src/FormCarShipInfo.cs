@@ -17,6 +17,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using PeldaLin.IEDP.DataProveder.Service;
 using ICSharpCode.SharpZipLib.Zip;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace PeldaLin.IEDP.PTDeclaration
 {
@@ -1991,10 +1992,10 @@ namespace PeldaLin.IEDP.PTDeclaration
                 if (workbooksObj != null)
                     workbooksObj.Close();
 
-                if (worksheetObj != null) Marshal.ReleaseComObject(worksheetObj);
-                if (sheetsObj != null) Marshal.ReleaseComObject(sheetsObj);
-                if (workbookObj != null) Marshal.ReleaseComObject(workbookObj);
-                if (workbooksObj != null) Marshal.ReleaseComObject(workbooksObj);
+                if (worksheetObj != null && Marshal.IsComObject(worksheetObj)) Marshal.ReleaseComObject(worksheetObj);
+                if (sheetsObj != null && Marshal.IsComObject(sheetsObj)) Marshal.ReleaseComObject(sheetsObj);
+                if (workbookObj != null && Marshal.IsComObject(workbookObj)) Marshal.ReleaseComObject(workbookObj);
+                if (workbooksObj != null && Marshal.IsComObject(workbooksObj)) Marshal.ReleaseComObject(workbooksObj);
 
                 worksheetObj = null;
                 sheetsObj = null;
@@ -2002,7 +2003,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 workbooksObj = null;
                 if (excelAppObj != null)
                     excelAppObj.Quit();
-                if (excelAppObj != null) Marshal.ReleaseComObject(excelAppObj);
+                if (excelAppObj != null && Marshal.IsComObject(excelAppObj)) Marshal.ReleaseComObject(excelAppObj);
                 excelAppObj = null;
                 // Forces collection of any remaining runtime-callable wrappers so the Excel
                 // instance started above does not linger after export.

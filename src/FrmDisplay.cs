@@ -22,6 +22,7 @@ using PeldaLin.IEDP.CodeRelationService;
 using PeldaLin.IEDP.CodeRelationBizWarppService;
 using PeldaLin.IEDP.NSRJCXX;
 using PeldaLin.IEDP.BizCodes;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace PeldaLin.IEDP.PTDeclaration
 {
@@ -678,11 +679,11 @@ namespace PeldaLin.IEDP.PTDeclaration
 
                 // COM objects are released from child to parent before Excel quits. GC.Collect
                 // then finalizes any remaining wrappers so the Excel process can exit.
-                if (range != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
-                if (objSheet != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(objSheet);
-                if (objSheets != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(objSheets);
-                if (objBook != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(objBook);
-                if (objBookss != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(objBookss);
+                if (range != null && System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                if (objSheet != null && System.Runtime.InteropServices.Marshal.IsComObject(objSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(objSheet);
+                if (objSheets != null && System.Runtime.InteropServices.Marshal.IsComObject(objSheets)) System.Runtime.InteropServices.Marshal.ReleaseComObject(objSheets);
+                if (objBook != null && System.Runtime.InteropServices.Marshal.IsComObject(objBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(objBook);
+                if (objBookss != null && System.Runtime.InteropServices.Marshal.IsComObject(objBookss)) System.Runtime.InteropServices.Marshal.ReleaseComObject(objBookss);
 
                 range = null;
                 objSheet = null;
@@ -693,7 +694,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 if (objApp != null)
                 {
                     objApp.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(objApp);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(objApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(objApp);
                 }
                 objApp = null;
                 GC.Collect();

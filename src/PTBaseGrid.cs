@@ -29,6 +29,7 @@ using PeldaLin.IEDP.Net;
 using PeldaLin.IEDP.CodeRelationBizWarppService;
 
 using PeldaLin.IEDP.CodeRelationService;
+using Excel = Microsoft.Office.Interop.Excel;
 
 
 namespace PeldaLin.IEDP.PTDeclaration
@@ -2813,11 +2814,11 @@ namespace PeldaLin.IEDP.PTDeclaration
                 {
                     workBooks.Close();
                 }
-                if (range != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
-                if (workSheet != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheet);
-                if (workSheets != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheets);
-                if (workBook != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
-                if (workBooks != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBooks);
+                if (range != null && System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                if (workSheet != null && System.Runtime.InteropServices.Marshal.IsComObject(workSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheet);
+                if (workSheets != null && System.Runtime.InteropServices.Marshal.IsComObject(workSheets)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workSheets);
+                if (workBook != null && System.Runtime.InteropServices.Marshal.IsComObject(workBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBook);
+                if (workBooks != null && System.Runtime.InteropServices.Marshal.IsComObject(workBooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(workBooks);
                 range = null;
                 workSheet = null;
                 workSheets = null;
@@ -2826,7 +2827,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 if (app != null)
                 {
                     ((Excel._Application)app).Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(app)) System.Runtime.InteropServices.Marshal.ReleaseComObject(app);
                 }
                 app = null;
                 // Forcing a collection releases any COM wrappers still held.
