@@ -15,7 +15,7 @@ namespace rutfExpression
     /// syntax) over the values of ApplicationConfig.CurrentTZName / CurrentBargetRow: [05001009]
     /// is a value of the current row (number as decimal, empty as 0, else date or text); the
     /// functions SL(kind, amount) and SSKCS(kind, amount) give the IEDP_SL rate and quick
-    /// deduction of the period; List('a', …) gives a list of texts.
+    /// deduction of the period; DaysInMonth() the days of its month; List('a', …) gives a list of texts.
     /// </summary>
     public class TZExpressionEngine
     {
@@ -90,6 +90,10 @@ namespace rutfExpression
             };
             e.Functions["SL"] = delegate(FunctionData args) { return TaxRate("SL", args); };
             e.Functions["SSKCS"] = delegate(FunctionData args) { return TaxRate("SSKCS", args); };
+            e.Functions["DaysInMonth"] = delegate(FunctionData args)
+            {
+                return (decimal)DateTime.DaysInMonth(int.Parse(ApplicationConfig.AccYear), int.Parse(ApplicationConfig.AccPeriod));
+            };
             e.Functions["List"] = delegate(FunctionData args)
             {
                 List<string> list = new List<string>();
