@@ -142,7 +142,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 m_sbLoadCondition.Append(" and cPeriod='" + m_Month + "' ");
             }
-            if (m_TableInfo.TableName == TableName.BF)
+            if (m_TableInfo.TableName == TableName.T05012)
             {
                 m_sbLoadCondition.Append(" And  bfyf ='" + SysInfo.CompensateMonth + "'");
                 m_sbLoadCondition.Append(" And  bfnf ='" + SysInfo.CompensateYear + "'");
@@ -159,9 +159,9 @@ namespace PeldaLin.IEDP.PTDeclaration
         {
             switch (m_TableInfo.TableName)
             {
-                case TableName.DWXX:
+                case TableName.T05001:
                     break;
-                case TableName.NSR://纳税人信息登记
+                case TableName.T05002://纳税人信息登记
                     break;
             }
             // Column editing needs related import fields. Without any the button stays disabled.
@@ -185,7 +185,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     this.btnItemImport.Enabled = false;
                     this.btnEditField.Enabled = false;
                     break;
-                case TableName.DWXX:
+                case TableName.T05001:
                     break;
                 default:
                     {
@@ -288,7 +288,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                         case TableName.T05008:
                             this.LoadNewT05008();
                             break;
-                        case TableName.BF:
+                        case TableName.T05012:
                             this.LoadNewT05012();
                             break;
                         case TableName.T05018:
@@ -346,7 +346,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             m_grid = new PTBaseGrid(m_TableInfo, true, false, 0);
             if (m_LoadState == LoadState.Normal)
             {
-                TableInfo ti = new TableInfo(TableName.DWXX);
+                TableInfo ti = new TableInfo(TableName.T05001);
                 ds = Declaration.GetThisPeriodData(ti);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -394,7 +394,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             m_grid = new PTBaseGrid(m_TableInfo, true, false, 0);
             if (m_LoadState == LoadState.Normal)
             {
-                TableInfo ti = new TableInfo(TableName.NSR);
+                TableInfo ti = new TableInfo(TableName.T05002);
                 ds = NSRXX.GetAllWJGYNSR();
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -454,7 +454,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             m_grid = new PTBaseGrid(m_TableInfo, true, false, 0);
             if (m_LoadState == LoadState.Normal)
             {
-                TableInfo ti = new TableInfo(TableName.DWXX);//单位组信息
+                TableInfo ti = new TableInfo(TableName.T05001);//单位组信息
                 ds = Declaration.GetThisPeriodData_T05018(ti);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -480,7 +480,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             m_grid = new PTBaseGrid(m_TableInfo, true, false, 0);
             if (m_LoadState == LoadState.Normal)
             {
-                TableInfo ti = new TableInfo(TableName.DWXX);//单位组信息
+                TableInfo ti = new TableInfo(TableName.T05001);//单位组信息
                 ds = Declaration.GetThisPeriodData(ti);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
@@ -1036,7 +1036,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
                 sbLoadCondition.Append(" and cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "'");
                 //补发
-                if (m_TableInfo.TableName == TableName.BF)
+                if (m_TableInfo.TableName == TableName.T05012)
                 {
                     sbLoadCondition.Append(" and  bfnf = '" + SysInfo.CompensateYear + "' and bfyf='" + SysInfo.CompensateMonth + "'");
                 }
@@ -1265,10 +1265,10 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 // Each table type first saves pending edits the way its own save does. For other
                 // tables the result of UpdateData is not checked.
-                case TableName.DWXX:
+                case TableName.T05001:
                     this.BeforeSearchUpdateTable(true);
                     break;
-                case TableName.NSR:
+                case TableName.T05002:
                     this.BeforeSearchUpdateTable(false);
                     break;
                 default:
@@ -1303,7 +1303,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 sbLoadCondition.Append(" and  " + m_TableInfo.ColNameIDType + " like '%" + cboIDStyle.Text.Replace("'", "''") + "%' ");
             }
             //补发
-            if (m_TableInfo.TableName == TableName.BF)
+            if (m_TableInfo.TableName == TableName.T05012)
             {
                 sbLoadCondition.Append(" and  bfnf = '" + SysInfo.CompensateYear + "' and bfyf='" + SysInfo.CompensateMonth + "'");
             }
@@ -1330,7 +1330,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             switch (m_TableInfo.TableName)
             {
                 case TableName.T05003:
-                case TableName.BF://补发
+                case TableName.T05012://补发
                 case TableName.T05015:
                 case TableName.T05018://免税
                     this.AddT05004();
@@ -1377,9 +1377,9 @@ namespace PeldaLin.IEDP.PTDeclaration
             TaxerInfo objTaxInfo = nf.ReturnValue;
             if (objTaxInfo.State.ToLower() == "cancel") return;
             long id = SysInfo.GetAvailableID();
-            TableInfo objTableInfo = new TableInfo(TableName.DWXX);
+            TableInfo objTableInfo = new TableInfo(TableName.T05001);
             DataSet dsDataSource = new DataSet();
-            if (m_TableInfo.TableName == TableName.BF)
+            if (m_TableInfo.TableName == TableName.T05012)
             {
                 // BF takes the prefill from the compensation-period variant. Other tables use the
                 // current period.
@@ -1408,7 +1408,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             TaxerInfo objTaxInfo = nf.ReturnValue;
             if (objTaxInfo.State.ToLower() == "cancel") return;
             long id = SysInfo.GetAvailableID();
-            TableInfo objTableInfo = new TableInfo(TableName.NSR);
+            TableInfo objTableInfo = new TableInfo(TableName.T05002);
             DataSet objDataSource = Declaration.GetThisPeriodData(objTableInfo, objTaxInfo.NSRId);
             if (objDataSource != null && objDataSource.Tables[0].Rows.Count > 0)
             {
@@ -1479,7 +1479,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     m_grid.GridDataSet.Tables[0].Rows.Remove(dr);
                     return;
                 }
-                if (m_TableInfo.TableName == TableName.DWXX)
+                if (m_TableInfo.TableName == TableName.T05001)
                 {
                     //明细缓存表要删除的记录
                     ZCGZSRMXB bs = new ZCGZSRMXB();
@@ -1582,10 +1582,10 @@ namespace PeldaLin.IEDP.PTDeclaration
                 //判断是否需要后台数据替换(收入明细表)
                 switch (m_TableInfo.TableName)
                 {
-                    case TableName.DWXX:
+                    case TableName.T05001:
                         UpdateTable001();
                         break;
-                    case TableName.NSR:
+                    case TableName.T05002:
                         UpdateTable002();
                         break;
                     default:

@@ -39,7 +39,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             lblMonth.Text = SysInfo.GSSKSSYear + @" 年 " + SysInfo.GSSKSSMonth + @" 月";
             txtYear.Text = SysInfo.GSSKSSYear;
             //如果是补发申报，进入补发月份项，不明细处理
-            if (m_tableinfo.TableName == TableName.HSDZB12)
+            if (m_tableinfo.TableName == TableName.T05012)
             {
                 panel1.Visible = true;
                 SetCmbBFGZMonthItems();
@@ -268,7 +268,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             // Only the OK path clears clickExit. Any other close ends in CancelLoad through
             // FrmLoad_FormClosed.
             clickExit = false;
-            if (m_tableinfo.TableName == TableName.HSDZB12)
+            if (m_tableinfo.TableName == TableName.T05012)
             {
                 LoadBFGZData();
                 return;

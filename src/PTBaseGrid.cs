@@ -220,7 +220,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 param.Year = m_AccYear;
                 param.Month = m_AccPeriod;
                 param.Formula = formula;
-                frmWJRYJNWSRMX f = new frmWJRYJNWSRMX(param);
+                FormulaIncomeDetailForm f = new FormulaIncomeDetailForm(param);
                 f.ShowDialog();
                 string strReturn = f.ReturnValue;
 
@@ -1975,19 +1975,19 @@ namespace PeldaLin.IEDP.PTDeclaration
                     dlg1.ShowDialog();
                     break;
                 case TableName.T05002:
-                    System.Windows.Forms.Form dlg2 = new frmPWJRYXJMXB(param, this);
+                    System.Windows.Forms.Form dlg2 = new ForeignSalaryDetailForm(param, this);
                     dlg2.ShowDialog();
                     break;
-                case TableName.T05004:
+                case TableName.T05003:
                     System.Windows.Forms.Form dlg3 = new frmPFGZMX(param, this);
                     dlg3.ShowDialog(this);
                     break;
-                case TableName.T05003:
-                    System.Windows.Forms.Form dlgQNYCXJJ = new frmPQNYCXJJSRMX(param, this);
+                case TableName.T05004:
+                    System.Windows.Forms.Form dlgQNYCXJJ = new AnnualBonusIncomeForm(param, this);
                     dlgQNYCXJJ.ShowDialog(this);
                     break;
                 case TableName.T05005:
-                    System.Windows.Forms.Form dlg4 = new frmPWZSMXB(param, this);
+                    System.Windows.Forms.Form dlg4 = new NonResidentBonusForm(param, this);
                     dlg4.ShowDialog();
                     break;
                 case TableName.T05007:
@@ -1995,11 +1995,11 @@ namespace PeldaLin.IEDP.PTDeclaration
                     dlg7.ShowDialog();
                     break;
                 case TableName.T05008:
-                    System.Windows.Forms.Form dlg8 = new frmPNTYCXBCSRMX(param, this);
+                    System.Windows.Forms.Form dlg8 = new CompensationIncomeDetailForm(param, this);
                     dlg8.ShowDialog();
                     break;
                 case TableName.T05009:
-                    System.Windows.Forms.Form dlg9 = new frmPJCLDHTYCXBCB(param, this);
+                    System.Windows.Forms.Form dlg9 = new SeveranceIncomeForm(param, this);
                     dlg9.ShowDialog();
                     break;
                 case TableName.T05010:
@@ -2007,7 +2007,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     dlg10.ShowDialog();
                     break;
                 case TableName.T05011:
-                    System.Windows.Forms.Form dlg11 = new frmPWJJCHTBCMXB(param, this);
+                    System.Windows.Forms.Form dlg11 = new ForeignSeveranceIncomeForm(param, this);
                     dlg11.ShowDialog();
                     break;
                 case TableName.T05012:
@@ -2015,27 +2015,27 @@ namespace PeldaLin.IEDP.PTDeclaration
                     dlg12.ShowDialog();
                     break;
                 case TableName.T05013:
-                    System.Windows.Forms.Form dlg13 = new frmPGPQQXQSRB(param, this);
+                    System.Windows.Forms.Form dlg13 = new StockOptionExerciseIncomeForm(param, this);
                     dlg13.ShowDialog();
                     break;
                 case TableName.T05014:
-                    System.Windows.Forms.Form dlg14 = new frmPWJRYQNYCXJJSRMX(param, this);
+                    System.Windows.Forms.Form dlg14 = new ForeignAnnualBonusDetailForm(param, this);
                     dlg14.ShowDialog();
                     break;
                 case TableName.T05015:
-                    System.Windows.Forms.Form dlg15 = new frmPQYNJSRMX(param, this);
+                    System.Windows.Forms.Form dlg15 = new AnnuityIncomeDetailForm(param, this);
                     dlg15.ShowDialog();
                     break;
                 case TableName.T05018:
                     // The T05018 form opens only for employees whose remark is "领取年金".
                     if (checkT050001_BZ(param))//增加判断什么员工才能执行
                     {
-                        System.Windows.Forms.Form dlg16 = new frmPLQNJGRSDSSBMXB(param, this);
+                        System.Windows.Forms.Form dlg16 = new PensionTaxDetailForm(param, this);
                         dlg16.ShowDialog();
                     }
                     break;
                 case TableName.T05017:
-                    System.Windows.Forms.Form dlg17 = new frmPXSGZRSRMX(param, this);
+                    System.Windows.Forms.Form dlg17 = new RestrictedShareTransferForm(param, this);
                     dlg17.ShowDialog();
                     break;
             }

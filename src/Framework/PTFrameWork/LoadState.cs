@@ -10,15 +10,16 @@ namespace PeldaLin.IEDP.PTFrameWork
         Saved,
         BuBao,
         QingKong,
-        EditSBDataLoad,
         EditLDYYDataLoad,
-        EditNewLoad,
         EditTXZMLoad,
-        LoadCancel,
         CancelLoad,
-        ManualInputExcels,
-        automaticFillInExcels,
-        SameMonthHistory,
-        existFromSourcMonth
+        existFromSourcMonth,
+        // FrmLoad's and DIndex's names for the states FrmDisplay loads by
+        EditSBDataLoad = Saved,
+        EditNewLoad = Normal,
+        automaticFillInExcels = Normal,
+        SameMonthHistory = BuBao,
+        ManualInputExcels = QingKong,
+        LoadCancel = CancelLoad
     }
 }

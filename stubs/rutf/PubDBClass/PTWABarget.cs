@@ -35,7 +35,7 @@ namespace PubDBClass
                     + " cast(cBargetFrom as text), cast(cBargetLen as text), cast(bIsBasic as text), cast(bShow as text),"
                     + " cast(bReadOnly as text), cast(cShowExpression as text), cast(cFormulaSQL as text),"
                     + " cast(cCompFormula as text), cast(cDataValid as text)"
-                    + " from PT_WA_BARGET where cTZCode = @table and cParentCode = @parent order by iOrder";
+                    + " from PT_WA_BARGET where cTZCode = @table collate nocase and cParentCode = @parent order by iOrder";
                 cmd.Parameters.AddWithValue("@table", tableName);
                 cmd.Parameters.AddWithValue("@parent", parentCode);
                 using (SqliteDataReader r = cmd.ExecuteReader())
