@@ -7,7 +7,7 @@ using DevExpress.XtraReports.Localization;
 namespace DevExpress.XtraPrinting
 {
     /// <summary>Print preview: the pages one below the other, with Print, Save as (PNG image) and Close; texts from ReportLocalizer.Active.</summary>
-    internal class PreviewForm : Form
+    public class PreviewForm : Form
     {
         private readonly PrintingSystem m_Document;
 
