@@ -46,15 +46,11 @@ namespace PeldaLin.IEDP.BaseClasses
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            string shown = DisplayText;
-            if (shown == Text)
-            {
-                base.OnPaint(e);
-                return;
-            }
-            TextFormatFlags flags = TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter
+            // Drawn here for all text: Mono's Label draws nothing when the font is taller than
+            // the label, as the designer's 12-pixel labels with Chinese text are.
+            TextFormatFlags flags = TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter | TextFormatFlags.NoClipping
                 | (RightToLeft == RightToLeft.Yes || TextAlign.ToString().EndsWith("Right") ? TextFormatFlags.Right : TextFormatFlags.Left);
-            TextRenderer.DrawText(e.Graphics, shown, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, flags);
+            TextRenderer.DrawText(e.Graphics, DisplayText, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, flags);
         }
     }
 }

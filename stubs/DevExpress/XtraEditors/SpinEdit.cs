@@ -8,8 +8,8 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     /// <summary>
-    /// Number editor: only numbers can be typed, EditValue is a decimal (null when empty), Value the
-    /// number (0 when empty). Spin buttons, Up/Down and the mouse wheel raise Spin and, unless a handler
+    /// Number editor: only numbers can be typed, EditValue is a decimal (null when empty), Value and
+    /// Text the number (0 when empty). Spin buttons, Up/Down and the mouse wheel raise Spin and, unless a handler
     /// marks it handled, step by Increment within MinValue..MaxValue (no limits when both are 0).
     /// </summary>
     public class SpinEdit : ButtonEdit
@@ -31,6 +31,13 @@ namespace DevExpress.XtraEditors
         {
             get { return ToDecimal(EditValue) ?? 0m; }
             set { EditValue = value; }
+        }
+
+        /// <summary>The text in the box; "0" when the editor is empty, as the number it stands for.</summary>
+        public override string Text
+        {
+            get { return Box.Text.Trim() == "" ? "0" : Box.Text; }
+            set { base.Text = value; }
         }
 
         protected override bool IsNumeric
