@@ -7,8 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using PeldaLin.IEDP.PTFrameWork;
 using PeldaLin.IEDP.MsgService;
-using PeldaLin.IEDP.ExceptionService;
-using PeldaLin.IEDP.Log;
 using PeldaLin.IEDP.BaseClasses;
 namespace PeldaLin.IEDP.PTDeclaration
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using PeldaLin.IEDP.PTFrameWork;
-using PeldaLin.IEDP.PubDBClass;
 using PeldaLin.IEDP.GlobalInfo;
 using System.Windows.Forms;
 using PeldaLin.IEDP.MsgService;
@@ -178,7 +177,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 lblSJYNSE.Text = dr["F05015250"].ToString();
                 // A result below the GetZdbzValue threshold is shown as 0. UpdateRow later copies
                 // this label back into F05015250, so the 0 is what gets stored.
-                if (double.Parse(dr["F05015250"].ToString()) < PeldaLin.IEDP.BaseClasses.CarShipTaxCfg.GetZdbzValue())
+                if (double.Parse(dr["F05015250"].ToString()) < CarShipTaxCfg.GetZdbzValue())
                 {
                     lblSJYNSE.Text = "0";
                 }

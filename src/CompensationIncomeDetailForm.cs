@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using PeldaLin.IEDP.BaseClasses;
 using PeldaLin.IEDP.GlobalInfo;
 using PeldaLin.IEDP.MsgService;
-using PeldaLin.IEDP.XltLog;
 using PeldaLin.IEDP.PTFrameWork;
 
 namespace PeldaLin.IEDP.PTDeclaration

@@ -245,7 +245,9 @@ namespace PeldaLin.IEDP.PTDeclaration
         /// </summary>
         private void ExcuteNormalData()
         {
-            if (!IsHaveData(m_talbeInfo.TableName.ToString(), m_talbeInfo.IsYearOnce))
+            // Back pay always goes through FrmLoad: its rows are shown by the back-pay month
+            // chosen there.
+            if (!IsHaveData(m_talbeInfo.TableName.ToString(), m_talbeInfo.IsYearOnce) || m_tn == TableName.T05012)
             {
                 // The order of these checks matters: T05007, then the tables opened blank, then
                 // T05008, and only after that the FrmLoad path for everything else.
@@ -368,6 +370,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             // The wait cursor is set on the new form before it is shown; resetting it is left to
             // the form.
             m_frmNew.Cursor = Cursors.WaitCursor;
+            m_frmNew.StartPosition = FormStartPosition.Manual;
             m_frmNew.WindowState = FormWindowState.Normal;
         }
     }

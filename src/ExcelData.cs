@@ -2844,11 +2844,9 @@ namespace PeldaLin.IEDP.PTDeclaration
             DataRow errRow = destinationTable.NewRow();
             DataTable destTable = destinationTable;
 
-            // Fractional amounts throw in ToInt32; the caller's catch then skips the row without
-            // reporting it.
-            int sbsx = Convert.ToInt32(sourceRow["F05001009"]) + Convert.ToInt32(sourceRow["F05001010"]) + Convert.ToInt32(sourceRow["F05001011"]) + Convert.ToInt32(sourceRow["F05001012"])
-                     + Convert.ToInt32(sourceRow["F05001013"]);
-            int yfgz = Convert.ToInt32(sourceRow["F05001008"]);
+            decimal sbsx = Convert.ToDecimal(sourceRow["F05001009"]) + Convert.ToDecimal(sourceRow["F05001010"]) + Convert.ToDecimal(sourceRow["F05001011"]) + Convert.ToDecimal(sourceRow["F05001012"])
+                     + Convert.ToDecimal(sourceRow["F05001013"]);
+            decimal yfgz = Convert.ToDecimal(sourceRow["F05001008"]);
             if (yfgz < sbsx)
             {
                 errRow["无效原因"] = "免税项目合计不能大于应发工资";
@@ -2907,7 +2905,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             }
 
             #region 身份证判断
-            if (idType == "身份证")
+            if (idType == "居民身份证")
             {
                 if (!IDCard.IsValidIDCard(idCode))
                 {
@@ -2918,7 +2916,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
                 else
                 {
-                    string zjlxTemp = ImportData.GetZJLX_DMByName("身份证");
+                    string zjlxTemp = ImportData.GetZJLX_DMByName(idType);
                     // A 15-digit ID not found as entered is retried in 18-digit form, and the
                     // converted number is written back to the row so later checks and the saved
                     // record use it.

@@ -788,7 +788,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Location = new Point(12, 17);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size(728, 75);
+            this.groupBox1.Size = new Size(728, 100);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "基本信息";
@@ -907,7 +907,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.bEdtJZE.Size = new Size(75, 21);
             this.bEdtJZE.TabIndex = 0;
 
-            this.btnPrevious.Location = new Point(332, 281);
+            this.btnPrevious.Location = new Point(332, 337);
             this.btnPrevious.Name = "btnPrevious";
             this.btnPrevious.Size = new Size(80, 25);
             this.btnPrevious.TabIndex = 6;
@@ -915,7 +915,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.btnPrevious.UseVisualStyleBackColor = true;
             this.btnPrevious.Click += new EventHandler(this.btnPrevious_Click);
 
-            this.btnNext.Location = new Point(435, 281);
+            this.btnNext.Location = new Point(435, 337);
             this.btnNext.Name = "btnNext";
             this.btnNext.Size = new Size(80, 25);
             this.btnNext.TabIndex = 7;
@@ -923,7 +923,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.btnNext.UseVisualStyleBackColor = true;
             this.btnNext.Click += new EventHandler(this.btnNext_Click);
 
-            this.bnCancel.Location = new Point(641, 281);
+            this.bnCancel.Location = new Point(641, 337);
             this.bnCancel.Name = "bnCancel";
             this.bnCancel.Size = new Size(80, 25);
             this.bnCancel.TabIndex = 8;
@@ -931,7 +931,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.bnCancel.UseVisualStyleBackColor = true;
             this.bnCancel.Click += new EventHandler(this.bnCancel_Click);
 
-            this.bnOK.Location = new Point(538, 281);
+            this.bnOK.Location = new Point(538, 337);
             this.bnOK.Name = "bnOK";
             this.bnOK.Size = new Size(80, 25);
             this.bnOK.TabIndex = 5;
@@ -951,7 +951,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.groupBox5.Controls.Add(this.lblQNYCSSKCS);
             this.groupBox5.Controls.Add(this.lblQNYCSL);
             this.groupBox5.Controls.Add(this.lblQNYCYNSSDE);
-            this.groupBox5.Location = new Point(12, 188);
+            this.groupBox5.Location = new Point(12, 244);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Size = new Size(728, 77);
             this.groupBox5.TabIndex = 4;
@@ -1086,9 +1086,9 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.groupBox4.Controls.Add(this.txtZHGZYS);
             this.groupBox4.Controls.Add(this.label15);
             this.groupBox4.Controls.Add(this.label14);
-            this.groupBox4.Location = new Point(12, 115);
+            this.groupBox4.Location = new Point(12, 140);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new Size(728, 49);
+            this.groupBox4.Size = new Size(728, 80);
             this.groupBox4.TabIndex = 1;
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "奖金信息";
@@ -1171,7 +1171,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.txtZHGZYS.EditValueChanged += new EventHandler(this.txtZHGZYS_EditValueChanged);
 
             this.lblSJYNSE.IsCurrency = true;
-            this.lblSJYNSE.Location = new Point(131, 287);
+            this.lblSJYNSE.Location = new Point(131, 343);
             this.lblSJYNSE.Name = "lblSJYNSE";
             this.lblSJYNSE.RightToLeft = RightToLeft.Yes;
             this.lblSJYNSE.Size = new Size(98, 12);
@@ -1179,7 +1179,7 @@ namespace PeldaLin.IEDP.PTDeclaration
 
             this.label32.AutoSize = true;
             this.label32.IsCurrency = true;
-            this.label32.Location = new Point(36, 287);
+            this.label32.Location = new Point(36, 343);
             this.label32.Name = "label32";
             this.label32.Size = new Size(89, 12);
             this.label32.TabIndex = 73;
@@ -1188,7 +1188,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.WhiteSmoke;
-            this.ClientSize = new Size(752, 318);
+            this.ClientSize = new Size(752, 374);
             this.Controls.Add(this.lblSJYNSE);
             this.Controls.Add(this.label32);
             this.Controls.Add(this.groupBox5);

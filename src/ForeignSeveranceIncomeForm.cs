@@ -18,8 +18,6 @@ namespace PeldaLin.IEDP.PTDeclaration
 
     using PeldaLin.IEDP.BaseClasses;
 
-    using PeldaLin.IEDP.Common;
-
     using PeldaLin.IEDP.GlobalInfo;
 
     using PeldaLin.IEDP.MsgService;
@@ -577,6 +575,12 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
                 dr["F05011100"] = this.txtDYJNGZTS.Text;
                 m_grid.TableAutoCalculate(m_RowHandle, "F05011100");
+                // The day ratio F05011200 follows these days, as on a change of formula.
+                if (this.cmbSYGS.SelectedIndex != -1)
+                {
+                    this.CalculateFormula();
+                    m_grid.TableAutoCalculate(m_RowHandle, "F05011200");
+                }
                 this.InitShowData();
                 this.IsChanged = true;
             }	

@@ -7,9 +7,6 @@ using PeldaLin.IEDP.BaseClasses;
 using PeldaLin.IEDP.PTFrameWork;
 using PeldaLin.IEDP.CodeRelationBizWarppService;
 using PeldaLin.IEDP.MsgService;
-using PeldaLin.IEDP.ToolsClass;
-using PeldaLin.IEDP.Tools;
-using PeldaLin.IEDP.PubDBClass;
 
 namespace PeldaLin.IEDP.PTDeclaration
 {
@@ -901,6 +898,12 @@ namespace PeldaLin.IEDP.PTDeclaration
                     return;
                 }
                 BindingContext[dsWJRYMSSRMX, dsWJRYMSSRMX.Tables[0].ToString()].Position = 0;
+                // Bound editors write to the row only when validated (the total never is).
+                foreach (Binding b in BindingContext[dsWJRYMSSRMX, dsWJRYMSSRMX.Tables[0].ToString()].Bindings)
+                {
+                    b.WriteValue();
+                }
+                BindingContext[dsWJRYMSSRMX, dsWJRYMSSRMX.Tables[0].ToString()].EndCurrentEdit();
             }
 
             WJRYMSSRMX.UpdateSet(dsWJRYMSSRMX);

@@ -217,6 +217,12 @@ namespace PeldaLin.IEDP.PTDeclaration
             // The key must match the data member the controls were bound under. This makes row 0
             // the current record of those bindings.
             this.BindingContext[dsWjryJNWMX, dsWjryJNWMX.Tables[0].ToString()].Position = 0;
+            // Bound editors write to the row only when validated (the total never is).
+            foreach (Binding b in this.BindingContext[dsWjryJNWMX, dsWjryJNWMX.Tables[0].ToString()].Bindings)
+            {
+                b.WriteValue();
+            }
+            this.BindingContext[dsWjryJNWMX, dsWjryJNWMX.Tables[0].ToString()].EndCurrentEdit();
             dr = dsWjryJNWMX.Tables[0].Rows[0];
             // Currency codes are written only for combos with a selection. Unselected ones keep
             // their stored codes.

@@ -987,7 +987,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         private void barButtonItem4_ItemClick(object sender, ItemClickEventArgs e)
         {
             string strPath = Application.StartupPath; //程序的执行目录
-            string allPath = strPath.Substring(0, strPath.LastIndexOf("\\")) + "\\Excel\\个人所得税收入明细表模板.xls";//模板文件
+            string allPath = Path.GetDirectoryName(strPath) + "\\Excel\\个人所得税收入明细表模板.xls";//模板文件
             if (!File.Exists(allPath))
             {
                 String[] strTemps = { allPath };
@@ -1229,7 +1229,8 @@ namespace PeldaLin.IEDP.PTDeclaration
             StreamWriter sw = null;
             try
             {
-                info.IsReadOnly = false;
+                // A file that does not exist yet has no read-only flag to clear (setting it throws).
+                if (info.Exists) info.IsReadOnly = false;
                 // Encoding.Default is the system ANSI code page. The page declares gb2312, so the
                 // bytes and the charset agree only where that is the ANSI code page.
                 sw = new StreamWriter(defaultPath, false, Encoding.Default);

@@ -8,14 +8,12 @@ using PeldaLin.IEDP.DataProveder.Service;
 using PeldaLin.IEDP.CodeRelationService;
 using PeldaLin.IEDP.AppConfigService;
 using PeldaLin.IEDP.GlobalInfo;
-using PeldaLin.IEDP.GlobalInfo.Operators;
-using PeldaLin.IEDP.NETProvider;
 
 namespace PeldaLin.IEDP.PTDeclaration
 {
     public class PBFGZ
     {
-        public static PTFrameWork.PTBaseGrid GetBFGZDatagrid()
+        public static PTBaseGrid GetBFGZDatagrid()
         {
             PTFrameWork.TableInfo info = new PeldaLin.IEDP.PTFrameWork.TableInfo(PTFrameWork.TableName.t05012);
             System.Text.StringBuilder sql = new StringBuilder();
@@ -23,7 +21,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             sql.Append(" and cPeriod='" + SysInfo.CompensateMonth + "' ");
             sql.Append(" and cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "'");
             sql.Append(" and YXBZ='Y'");
-            PTFrameWork.PTBaseGrid temp = new PeldaLin.IEDP.PTFrameWork.PTBaseGrid(info, sql.ToString());
+            PTBaseGrid temp = new PTBaseGrid(info, sql.ToString());
             return temp;
         }
 

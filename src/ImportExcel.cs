@@ -156,8 +156,8 @@ namespace PeldaLin.IEDP.PTDeclaration
 
                 if (tableInfo.TableName == TableName.T05012)
                 {
-                    m_grid.GridDataSet.Tables[0].Rows[m_grid.grdvPTBase.FocusedRowHandle]["F05012006"] = Declaration.StartDate(tableInfo);
-                    m_grid.GridDataSet.Tables[0].Rows[m_grid.grdvPTBase.FocusedRowHandle]["F05012007"] = Declaration.EndDate(tableInfo);
+                    m_grid.GridDataSet.Tables[0].Rows[m_grid.GridDataSet.Tables[0].Rows.Count - 1]["F05012006"] = Declaration.StartDate(tableInfo);
+                    m_grid.GridDataSet.Tables[0].Rows[m_grid.GridDataSet.Tables[0].Rows.Count - 1]["F05012007"] = Declaration.EndDate(tableInfo);
                 }
 
                 iIndex++;

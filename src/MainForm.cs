@@ -1,7 +1,8 @@
 using System;
-using System.Configuration;
 using System.Drawing;
 using System.Windows.Forms;
+using PeldaLin.IEDP.GlobalInfo;
+using PeldaLin.IEDP.PTFrameWork;
 
 namespace PeldaLin.IEDP.PTDeclaration
 {
@@ -15,9 +16,35 @@ namespace PeldaLin.IEDP.PTDeclaration
         private ToolStripMenuItem mnuPersonalTax;
         private ToolStripMenuItem mnuCarShipTax;
 
+        /// <summary>
+        /// The declaration tables, in menu order.
+        /// </summary>
+        private static readonly TableName[] DeclarationTables =
+        {
+            TableName.T05001, TableName.T05002, TableName.T05003, TableName.T05004, TableName.T05005,
+            TableName.T05007, TableName.T05008, TableName.T05009, TableName.T05010, TableName.T05011,
+            TableName.T05012, TableName.T05013, TableName.T05014, TableName.T05015, TableName.T05017,
+            TableName.T05018
+        };
+
         public MainForm()
         {
             InitializeComponent();
+            foreach (TableName tn in DeclarationTables)
+            {
+                ToolStripMenuItem item = new ToolStripMenuItem(new TableInfo(tn).GetTableFullName());
+                item.Tag = tn;
+                item.Click += mnuTable_Click;
+                this.mnuPersonalTax.DropDownItems.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// Opens a declaration table of the current period, as the host program did.
+        /// </summary>
+        private void mnuTable_Click(object sender, EventArgs e)
+        {
+            new DIndex(SysInfo.CurrentNSRDZDAH.ToString(), ((ToolStripMenuItem)sender).Tag.ToString(), this.RectangleToScreen(this.ClientRectangle));
         }
 
         public ToolStripMenuItem PersonalTaxMenu
@@ -40,8 +67,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.MainMenuStrip = this.menuStrip;
             this.ClientSize = new Size(1000, 700);
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "个人所得税申报 - " + ConfigurationManager.AppSettings["KJYWRMC"] + " ("
-                + ConfigurationManager.AppSettings["GSSKSSYear"] + "年" + ConfigurationManager.AppSettings["GSSKSSMonth"] + "月)";
+            this.Text = "个人所得税申报 - " + SysInfo.CurrentKJYWRMC + " (" + SysInfo.GSSKSSYear + "年" + SysInfo.GSSKSSMonth + "月)";
         }
     }
 }

@@ -542,6 +542,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                         {
                             this.txtGZTS.Text = string.Empty;
                             this.txtYFGZ.Text = string.Empty;
+                            e.Cancel = true;
                             return;
                         }
                     }                    

@@ -1766,10 +1766,8 @@ namespace PeldaLin.IEDP.PTDeclaration
 
         public void Delete(System.Data.DataRow dr)
         {
-            // The database detail rows are deleted by focusCid, the cId of the row last clicked,
-            // not by the cId of dr. Callers must pass the row that was clicked, or the detail rows
-            // of another record are removed.
-            long cid1 = focusCid;
+            // The detail rows are those of dr (by its cID).
+            long cid1 = System.Convert.ToInt64(dr["cID"]);
             DataPerdure.DeleteDataRow(dr);
             if (m_TZName == "T05002")
             {
@@ -2324,6 +2322,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 return;
             }
             ApplicationConfig.CurrentBargetRow = rowIndex;
+            ApplicationConfig.CurrentTZName = m_TZName;
             PTWABarget bChild = FindBarget(m_Bargets, strBargetCode.Substring(1, strBargetCode.Length - 1));
             if (bChild == null)
                 return;

@@ -1,10 +1,14 @@
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraReports.Localization;
+using PeldaLin.IEDP.BaseClasses;
+using PeldaLin.IEDP.DataProveder.Service;
 
 namespace PeldaLin.IEDP.PTDeclaration
 {
     /// <summary>
-    /// Starts the declaration module: reads the settings and opens the main window.
+    /// Starts the declaration module: makes sure the database exists, loads the car/ship code
+    /// tables, sets the report texts and opens the main window.
     /// </summary>
     public static class Program
     {
@@ -21,6 +25,10 @@ namespace PeldaLin.IEDP.PTDeclaration
         /// </summary>
         public static MainForm CreateMainForm()
         {
+            // Creates the database from Database\*.sql on the first start.
+            Singleton<DataProviderService>.Instance.GetConnectionString();
+            CarShipTaxCfg.ReadXmlCfgForCarShipTax();
+            ReportLocalizer.Active = new DxperienceXtraReportsLocalizationCHS();
             return new MainForm();
         }
     }

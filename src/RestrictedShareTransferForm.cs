@@ -48,6 +48,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             // dr must be set here before anything else reads it, including Load's snapshot taken
             // right after this call.
             dr = m_grid.GridDataSet.Tables[0].Rows[this.m_RowHandle];
+            Declaration.SetRowDataZero(dr);
             SetButtonEnabled();
             TableInfo tableInfo = new TableInfo(TableName.T0501707);
 
@@ -235,10 +236,8 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
                 else
                 {
-                    // Restores the values from when the row was loaded or last saved, then drops
-                    // any pending DataRow changes.
+                    // Restores the values from when the row was loaded or last saved.
                     Declaration.ReturnSaveRow(this.m_grid.GridDataSet.Tables[0].Rows[this.m_RowHandle], dtSave.Rows[0]);
-                    this.m_grid.GridDataSet.Tables[0].Rows[m_RowHandle].RejectChanges();
                 }
             }
         }
@@ -542,8 +541,6 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
                 else
                 {
-                    // This discard path does not call RejectChanges, unlike the one in
-                    // FormClosing.
                     Declaration.ReturnSaveRow(this.m_grid.GridDataSet.Tables[0].Rows[this.m_RowHandle], dtSave.Rows[0]);
                 }
             }

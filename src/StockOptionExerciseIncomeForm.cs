@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using PeldaLin.IEDP.GlobalInfo;
 using PeldaLin.IEDP.MsgService;
 using PeldaLin.IEDP.PTFrameWork;
-using PeldaLin.IEDP.Toolkit;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;

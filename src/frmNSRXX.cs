@@ -29,11 +29,12 @@ namespace PeldaLin.IEDP.PTDeclaration
         public frmNSRXX(DataSet ds_NSRJBXX, TableName tn)
         {
             dsNSRJBXX = ds_NSRJBXX;
-            this.m_TableName = tn;
+            // The special industries' table is t05007 in this form's cases.
+            this.m_TableName = tn == TableName.T05007 ? TableName.t05007 : tn;
 
             InitializeComponent();
 
-            TableInfo ti = new TableInfo(tn);
+            TableInfo ti = new TableInfo(this.m_TableName);
             isWJ = ti.iFlag;
 
 
@@ -72,7 +73,8 @@ namespace PeldaLin.IEDP.PTDeclaration
                     break;
                 #endregion
                 default:
-                    dsNSRXX = NSRXX.GetFWGYNSRXX(false);
+                    // Foreigners' tables list foreigners, the others residents or everyone.
+                    dsNSRXX = isWJ == Flag.WJ ? NSRXX.GetAllWJGYNSR() : isWJ == Flag.ZH ? NSRXX.GetAllZHGYNSR() : NSRXX.GetFWGYNSRXX(false);
                     break;
             }
 
@@ -263,16 +265,15 @@ namespace PeldaLin.IEDP.PTDeclaration
 
                 string tempNationality = string.Empty;
 
-                // When the target table has no nationality column, every existing row counts as
-                // "中国". Only a selected person whose nationality name is "中国" can then match as a
-                // duplicate.
+                // When the target table has no nationality column, the nationality does not count:
+                // ID type and ID number alone make a duplicate.
                 if (colNameNationality != string.Empty)
                 {
                     tempNationality = dr[colNameNationality].ToString();
                 }
                 else
                 {
-                    tempNationality = "中国";
+                    tempNationality = strNationality;
                 }
 
                 // A duplicate needs nationality, ID type and ID number all to match. The selected
@@ -648,7 +649,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                         break;
                     #endregion
                     default:
-                        dsNSRXX = NSRXX.GetFWGYNSRXX(false);
+                        dsNSRXX = isWJ == Flag.WJ ? NSRXX.GetAllWJGYNSR() : isWJ == Flag.ZH ? NSRXX.GetAllZHGYNSR() : NSRXX.GetFWGYNSRXX(false);
                         break;
                 }
 

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BaseClasses = PeldaLin.IEDP.BaseClasses;
-using PeldaLin.IEDP.FrameWork;
 using PeldaLin.IEDP.MsgService;
 using PeldaLin.IEDP.PTFrameWork;
-using PeldaLin.IEDP.PubDBClass;
 using PeldaLin.IEDP;
 using System.Data;
 namespace PeldaLin.IEDP.PTDeclaration

@@ -314,7 +314,6 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.groupBox2.Controls.Add(this.txtJBYLBXJ);
             this.groupBox2.Controls.Add(this.label8);
             this.groupBox2.Location = new System.Drawing.Point(12, 130);
-            this.groupBox2.MaximumSize = new System.Drawing.Size(760, 650);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(728, 169);
             this.groupBox2.TabIndex = 2;

@@ -200,7 +200,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     }
                     if (dr["F05001020"] != null)
                     {
-                        lblSL.Text = dr["F05001020"].ToString();
+                        lblSL.Text = Declaration.SLConvertDecimalToStr(Convert.ToDecimal(dr["F05001020"]));
                     }
                     if (dr["F05001021"] != null)
                     {
@@ -847,8 +847,8 @@ namespace PeldaLin.IEDP.PTDeclaration
                         txtYJSE.Text = string.Empty;                       //预缴税额
                         txtCZYKE.Text = string.Empty;                 //财政允许退库额
                         txtJMSE.Text = string.Empty;                       // 减免税额
-                        // FormClosing never sets e.Cancel, so the form closes on this path too,
-                        // after the inputs are cleared.
+                        // The inputs are cleared and the form stays open for new amounts.
+                        e.Cancel = true;
                         return;
                     }
                 }
@@ -856,9 +856,6 @@ namespace PeldaLin.IEDP.PTDeclaration
                 {
                     //不保存则退回到之前的数据
                     Declaration.ReturnSaveRow(m_grid.GridDataSet.Tables[0].Rows[m_RowHandle], this.dtSave.Rows[0]);
-                    // RejectChanges returns the row to its last accepted values. An Added row is
-                    // removed from the table.
-                    m_grid.GridDataSet.Tables[0].Rows[m_RowHandle].RejectChanges();
                 }
             }
         }

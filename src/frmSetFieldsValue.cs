@@ -216,6 +216,8 @@ namespace PeldaLin.IEDP.PTDeclaration
         /// </summary>
         public void loadNewEdit(string sField)
         {
+            // The new editor takes the old one's place (the form may have been scaled).
+            System.Drawing.Rectangle bounds = this.txtValue.Bounds;
             if (sField == "费用扣除标准")
             {
                 // Disposing the control also removes it from the form's Controls, so the
@@ -279,8 +281,8 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
                 ((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)((DevExpress.XtraEditors.ComboBoxEdit)this.txtValue).Properties).TextEditStyle =
             DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
-                // Location, size and tab index repeat the designer values, so the swap does not
-                // move the editor.
+                // Location, size and tab index repeat the designer values; the bounds are set
+                // from the old editor below.
                 this.txtValue.Size = new System.Drawing.Size(113, 21);
                 this.txtValue.TabIndex = 2;
                 ((DevExpress.XtraEditors.ComboBoxEdit)this.txtValue).SelectedIndex = 0;
@@ -300,6 +302,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 this.txtValue.TabIndex = 2;
             }
 
+            this.txtValue.Bounds = bounds;
             this.Controls.Add(this.txtValue);
         }
         #endregion

@@ -78,6 +78,12 @@ namespace Microsoft.Office.Interop.Excel
                 Math.Max(a.LastRow, b.LastRow), Math.Max(a.LastColumn, b.LastColumn));
         }
 
+        /// <summary>Removes the sheet from its workbook.</summary>
+        public void Delete()
+        {
+            Book.Book.RemoveSheetAt(Book.Book.GetSheetIndex(Sheet));
+        }
+
         /// <summary>The cell at 1-based <paramref name="row"/> and <paramref name="column"/>, made when <paramref name="make"/>.</summary>
         internal ICell Cell(int row, int column, bool make)
         {

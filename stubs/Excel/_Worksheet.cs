@@ -21,5 +21,8 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>The block from <paramref name="Cell1"/> to <paramref name="Cell2"/>.</summary>
         Range get_Range(object Cell1, object Cell2);
+
+        /// <summary>Removes the sheet from its workbook.</summary>
+        void Delete();
     }
 }

@@ -125,10 +125,10 @@ namespace PeldaLin.IEDP.GlobalInfo
             get { return Setting("Operator", "admin"); }
         }
 
-        /// <summary>Local average monthly wage (社会平均工资) of the agent's tax office, in yuan.</summary>
+        /// <summary>Local average yearly wage (社会平均工资) of the agent's tax office, in yuan.</summary>
         public static double CurrentJDSPGZ
         {
-            get { return double.Parse(Setting("JDSPGZ", "6463")); }
+            get { return double.Parse(Setting("JDSPGZ", "77556")); }
         }
 
         /// <summary>Where deduction standards come from: 1 = the shipped table (预先下载), 2 = looked up per period (网络获取).</summary>
@@ -150,6 +150,8 @@ namespace PeldaLin.IEDP.GlobalInfo
             get { return Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar)); }
         }
 
+        private static readonly object IdLock = new object();
+
         /// <summary>
         /// A new record id, never given before.
         /// </summary>
@@ -166,8 +168,12 @@ namespace PeldaLin.IEDP.GlobalInfo
             long[] ids = new long[Math.Max(count, 0)];
             if (count > 0)
             {
-                long last = Convert.ToInt64(Singleton<DataProviderService>.Instance.GetScalar(
-                    "update IEDP_IDCOUNTER set LASTID = LASTID + @p0 returning LASTID", count));
+                long last;
+                lock (IdLock)
+                {
+                    last = Convert.ToInt64(Singleton<DataProviderService>.Instance.GetScalar(
+                        "update IEDP_IDCOUNTER set LASTID = LASTID + @p0 returning LASTID", count));
+                }
                 for (int i = 0; i < count; i++)
                 {
                     ids[i] = last - count + 1 + i;

@@ -13,9 +13,9 @@ namespace PeldaLin.IEDP.PTFrameWork
         EditLDYYDataLoad,
         EditTXZMLoad,
         CancelLoad,
-        existFromSourcMonth,
         // FrmLoad's and DIndex's names for the states FrmDisplay loads by
         EditSBDataLoad = Saved,
+        existFromSourcMonth = Saved,
         EditNewLoad = Normal,
         automaticFillInExcels = Normal,
         SameMonthHistory = BuBao,
