@@ -12,19 +12,19 @@ namespace PeldaLin.IEDP.PTDeclaration
     public sealed class CarShipTaxCfg
     {
         //验证类别及代码
-        private static CarShipTaxCfg.Tag_stCodeDescMap[] YZLBDMMapList;
+        private static Tag_stCodeDescMap[] YZLBDMMapList;
 
         //税目税额
-        private static CarShipTaxCfg.stSMSEBMap[] SMSEBMapList;
+        private static stSMSEBMap[] SMSEBMapList;
 
         //身份证件类别及代码
-        private static CarShipTaxCfg.Tag_stCodeDescMap[] SFZJLBMapList;
+        private static Tag_stCodeDescMap[] SFZJLBMapList;
 
         //进口车种类及代码
-        private static CarShipTaxCfg.Tag_stCodeDescMap[] JDCZLMapList;
+        private static Tag_stCodeDescMap[] JDCZLMapList;
 
         //燃料种类及代码
-        private static CarShipTaxCfg.Tag_stCodeDescMap[] RLZLMapList;
+        private static Tag_stCodeDescMap[] RLZLMapList;
 
         private CarShipTaxCfg()
         {
@@ -68,8 +68,8 @@ namespace PeldaLin.IEDP.PTDeclaration
             try
             {
                 //XML文件所在目录
-                string strPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\..\\BizCode\\";
-                string strXmlFullName = strPath + strXmlCfgFileName;
+                string strPath = Path.Combine(PeldaLin.IEDP.GlobalInfo.SysInfo.GetCurrentDir, "BizCode");
+                string strXmlFullName = Path.Combine(strPath, strXmlCfgFileName);
 
                 // The file is read from a BizCode folder that sits beside the executable's folder,
                 // one level up; a missing or malformed file falls into the catch and yields null.
@@ -94,7 +94,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         /// <param name="enCodeType">默认代码类型</param>
         /// <param name="refMapList">代码含义映像表</param>
         /// <returns>成功/失败</returns>
-        static private bool ReadCodenDesc(XmlDocument document, string strNodePath, Tag_enCodeType enCodeType, ref CarShipTaxCfg.Tag_stCodeDescMap[] refMapList)
+        static private bool ReadCodenDesc(XmlDocument document, string strNodePath, Tag_enCodeType enCodeType, ref Tag_stCodeDescMap[] refMapList)
         {
             // Outside the try, so a null document throws to the caller rather than returning
             // false.
@@ -147,7 +147,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         /// <param name="document">XmlDocument</param>
         /// <param name="strNodePath">对应税目：税目说明：税额节点路径</param>
         /// <param name="refMapList">税目代码：说明：税额映像表</param>
-        static private bool ReadSMSEBCfg(XmlDocument document, string strNodePath, ref CarShipTaxCfg.stSMSEBMap[] refMapList)
+        static private bool ReadSMSEBCfg(XmlDocument document, string strNodePath, ref stSMSEBMap[] refMapList)
         {
             System.Xml.XPath.XPathNavigator navigator = document.CreateNavigator();
             string[] arrCodes = null;
@@ -440,6 +440,14 @@ namespace PeldaLin.IEDP.PTDeclaration
         #endregion
 
         #region 税目税额相关操作
+        /// <summary>
+        /// 税目税额表（SMSEB.XML），未加载时为空
+        /// </summary>
+        public static stSMSEBMap[] GetSMSEBMapList()
+        {
+            return SMSEBMapList ?? new stSMSEBMap[0];
+        }
+
         public static double GetZdbzValue()
         {
             try
