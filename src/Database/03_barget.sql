@@ -179,3 +179,25 @@ INSERT INTO PT_WA_BARGET (cTZCode, iOrder, cBargetCode, cBargetName, cBargetType
 ('T05008', 17, '05008250', '已缴税额', '1', '0', '2', '0', '1', '1', NULL, NULL),
 ('T05008', 18, '05008901', '已扣税额', '1', '0', '2', '0', '1', '0', NULL, '[05008901] >= 0|已扣税额不能小于0'),
 ('T05008', 19, '05008260', '实际应纳税额', '1', '0', '2', '0', '1', '1', 'Max([05008240] - [05008250] - [05008901], 0)', NULL);
+
+-- Amount columns of the T05002 import sheet that go to its detail tables, not to the grid: their
+-- type tells the import that a blank cell is 0.
+INSERT INTO PT_WA_BARGET (cTZCode, iOrder, cBargetCode, cBargetName, cBargetType) VALUES
+('IEDP_WJRYXJMXB', 1, 'DYJNTS', '当月境内工作天数', '1'),
+('IEDP_WJRYXJMXB', 2, 'JNSD_JNGZZF_RMB', '境内所得境内雇主支付人民币', '1'),
+('IEDP_WJRYXJMXB', 3, 'JNSD_JWGZZF_JE', '境内所得境外雇主支付金额', '1'),
+('IEDP_WJRYXJMXB', 4, 'JWSD_JNGZZF_RMBJE', '境外所得境内雇主支付人民币', '1'),
+('IEDP_WJRYXJMXB', 5, 'JWSD_JWGZZF_JE', '境外所得境外雇主支付金额', '1'),
+('IEDP_WJRYMSMXB', 1, 'ZFBT', '住房补贴', '1'),
+('IEDP_WJRYMSMXB', 2, 'HSBT', '伙食补贴', '1'),
+('IEDP_WJRYMSMXB', 3, 'XYF', '洗衣费', '1'),
+('IEDP_WJRYMSMXB', 4, 'BQF', '搬迁费', '1'),
+('IEDP_WJRYMSMXB', 5, 'CCBT', '出差补贴', '1'),
+('IEDP_WJRYMSMXB', 6, 'TQF', '探亲费', '1'),
+('IEDP_WJRYMSMXB', 7, 'YYPXF', '语言培训费', '1'),
+('IEDP_WJRYMSMXB', 8, 'ZNJYJF', '子女教育经费', '1'),
+('IEDP_WJRYMSMXB', 9, 'JBYLJJ', '基本养老保险', '1'),
+('IEDP_WJRYMSMXB', 10, 'JBYLBXJ', '基本医疗保险', '1'),
+('IEDP_WJRYMSMXB', 11, 'SYBXJ', '失业保险金', '1'),
+('IEDP_WJRYMSMXB', 12, 'ZFGJJ', '住房公积金', '1'),
+('IEDP_WJRYMSMXB', 13, 'QT', '其他免税项目', '1');
