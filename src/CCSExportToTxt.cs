@@ -20,7 +20,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         private string str_bxgssbskssny;
 
         private string sbyf = SysInfo.GSSKSSYear + "年" + SysInfo.GSSKSSMonth + "月";
-        private string startupPath = Application.StartupPath;
+        private string startupPath = AppDomain.CurrentDomain.BaseDirectory;
 
         private string filename_ccxx = "";
 
@@ -63,7 +63,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                DataSet dsMXXX = getMXXXDS(strbxgssbskssny);
                // The zip step collects its input from startupPath. The XML written here has to
                // land in that folder, or it will not be packed.
-               ExportToXML(dsDJXX, dsMXXX, strXmlFileName);
+               ExportToXML(dsDJXX, dsMXXX, Path.Combine(startupPath, strXmlFileName));
 
             FolderBrowserDialog fbd = new FolderBrowserDialog();
             if (fbd.ShowDialog() == DialogResult.OK)
@@ -78,7 +78,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     Zip232ExeFile(startupPath, destFileName, m_UnZipPwd);
 
                     MessageBox.Show("导出数据成功!", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    File.Delete(strXmlFileName);
+                    File.Delete(Path.Combine(startupPath, strXmlFileName));
 
                 }
                 catch (Exception ex)
@@ -89,8 +89,8 @@ namespace PeldaLin.IEDP.PTDeclaration
         }
 
         /// <summary>
-        /// Runs zip.exe with the arguments -P password "dest" file1 file2 and so on. The working
-        /// directory is path, so the bare file names resolve against it.
+        /// Runs zip.exe with the arguments -P password "dest" file1 file2 and so on and waits for it;
+        /// a failure throws. The working directory is path, so the bare file names resolve against it.
         /// </summary>
         private static void Zip232ExeFile(string path,string destFileName, string password)
         {
@@ -112,10 +112,12 @@ namespace PeldaLin.IEDP.PTDeclaration
             try
             {
                 pro = System.Diagnostics.Process.Start(startinfo);
+                pro.WaitForExit();
+                if (pro.ExitCode != 0) throw new IOException("zip.exe " + pro.ExitCode);
             }
             catch (Exception ex)
             {
-                MessageBox.Show("导出数据生成zip文件失败！" + ex.Message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                throw new IOException("导出数据生成zip文件失败！" + ex.Message, ex);
             }
             finally
             {
@@ -131,7 +133,7 @@ namespace PeldaLin.IEDP.PTDeclaration
 
            // ccxx.txt goes one level above the startup folder. For example, C:\App\bin gives
            // C:\App\ccxx.txt.
-           filename_ccxx=startupPath.Substring(0,startupPath.LastIndexOf("\\"))+"\\ccxx.txt";
+           filename_ccxx=Path.Combine(SysInfo.GetCurrentDir, "ccxx.txt");
 
             string strsql = "select * from T06001 ";
 

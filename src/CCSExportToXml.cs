@@ -8,7 +8,6 @@ using System.IO;
 using PeldaLin.IEDP.DataProveder.Service;
 using PeldaLin.IEDP.GlobalInfo;
 using System.Windows.Forms;
-using PeldaLin.IEDP.LogService.Service;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 namespace PeldaLin.IEDP.PTDeclaration
@@ -27,7 +26,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         string m_UnZipPwd = "<unzip-password>";//解压数据文件时的密码
 
         string filename_ccxx = "";//车辆基础信息
-        string startupPath = Application.StartupPath;//当前路径
+        string startupPath = AppDomain.CurrentDomain.BaseDirectory;//当前路径
 
         /// <summary>
         /// Year and month are joined with the 年 and 月 suffixes, giving text such as "2015年3月".
@@ -108,7 +107,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         {
             // The file goes in the parent of the startup folder. For "C:\App\bin", this gives
             // "C:\App\ccxx.txt".
-            filename_ccxx = startupPath.Substring(0, startupPath.LastIndexOf("\\")) + "\\ccxx.txt";
+            filename_ccxx = Path.Combine(SysInfo.GetCurrentDir, "ccxx.txt");
             string sql = "select * from T06001 ";
 
             DataSet ds = dps.QueryData(sql);

@@ -4,18 +4,13 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using PeldaLin.IEDP.BaseClasses;
-using PeldaLin.IEDP.Storage.Driver;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using DevExpress.Data;
-using PeldaLin.IEDP.PTDeclaration.Service;
-using GlobalInfo.Declare;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
 using System.Collections.Generic;
 using PubDBClass;
-using PeldaLin.IEDP.PTDeclaration.Formulate;
-using PeldaLin.IEDP.PTDeclaration.ClassInfo;
 namespace PeldaLin.IEDP.PTDeclaration
 {
     /// <summary>
@@ -219,8 +214,8 @@ namespace PeldaLin.IEDP.PTDeclaration
         /// <param name="e">e</param>
         private void btn_Add_Click(object sender, System.EventArgs e)
         {
-            // Runs on Click, on Enter and on grid DoubleClick. It needs a focused data row whose
-            // xh converts to an integer.
+            // Runs on Click and on grid DoubleClick, for the focused data row.
+            if (grdv_CCInfo.GetDataRow(grdv_CCInfo.FocusedRowHandle) == null) return;
             int ccbh = Convert.ToInt32(grdv_CCInfo.GetDataRow(grdv_CCInfo.FocusedRowHandle)["xh"]);//得到车船序号
             getCCDJXX(ccbh, _strbxgssbskssny);
             FormAddCCSBMXInfo framAddCCSBMXInfo = new FormAddCCSBMXInfo(drCLDJXX);
@@ -639,7 +634,6 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.btn_Add.TabIndex = 11;
             this.btn_Add.Text = "添加(&A) ";
             this.btn_Add.UseVisualStyleBackColor = true;
-            this.btn_Add.Enter += new System.EventHandler(this.btn_Add_Click);
             this.btn_Add.Click += new System.EventHandler(this.btn_Add_Click);
             // 
             // btn_Exit

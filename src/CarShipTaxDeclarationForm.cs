@@ -19,6 +19,7 @@ using System.Media;
 using PeldaLin.IEDP.BaseClasses;
 using PeldaLin.IEDP.DataProveder.Service;
 using PeldaLin.IEDP.MsgService;
+using PeldaLin.IEDP.GlobalInfo;
 using PeldaLin.IEDP.AppConfigService;
 using PeldaLin.IEDP.LogServices;
 using PeldaLin.IEDP.DataProveder;
@@ -1165,7 +1166,9 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.BarSubItem_ExcelExport.ImageIndex = 1;
             this.BarSubItem_ExcelExport.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.BarButtonItem_Export_CLDJXX),
-            new DevExpress.XtraBars.LinkPersistInfo(this.BarButtonItem_Export_CLDJXX_EMPTY)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.BarButtonItem_Export_CLDJXX_EMPTY),
+            new DevExpress.XtraBars.LinkPersistInfo(this.BarButtonItem_Export_CLDJXXZip, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ispCCJC)});
             this.BarSubItem_ExcelExport.Name = "BarSubItem_ExcelExport";
             this.BarSubItem_ExcelExport.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionInMenu;
             // 
@@ -1251,7 +1254,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             // 
             // BarButtonItem_Export_CLDJXXZip
             // 
-            this.BarButtonItem_Export_CLDJXXZip.Caption = "车辆登记信息上报压缩包";
+            this.BarButtonItem_Export_CLDJXXZip.Caption = "车船申报明细信息上报压缩包";
             this.BarButtonItem_Export_CLDJXXZip.Description = "Default";
             this.BarButtonItem_Export_CLDJXXZip.Id = 31;
             this.BarButtonItem_Export_CLDJXXZip.Name = "BarButtonItem_Export_CLDJXXZip";
@@ -2011,7 +2014,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 string applicationpath = Application.StartupPath;
                 // The template is looked up in the Excel folder beside the startup directory's
                 // parent. For a startup path <dir>\bin this gives <dir>\Excel\车船税模板.xls.
-                string strTemplatename = applicationpath.Substring(0, applicationpath.LastIndexOf("\\")) + @"\Excel\车船税模板.xls";
+                string strTemplatename = Path.Combine(SysInfo.GetCurrentDir, "Excel", "车船税模板.xls");
 
                 if (!File.Exists(strTemplatename))
                 {
@@ -2044,7 +2047,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         private void ipsDownLoad_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             string applicationpath = Application.StartupPath;
-            string strTemplatename = applicationpath.Substring(0, applicationpath.LastIndexOf("\\")) + @"\Excel\车船税信息模板.xls";
+            string strTemplatename = Path.Combine(SysInfo.GetCurrentDir, "Excel", "车船税信息模板.xls");
 
             if (!File.Exists(strTemplatename))
             {
@@ -2163,24 +2166,25 @@ namespace PeldaLin.IEDP.PTDeclaration
             return "";
         }
         /// <summary>
-        /// 车辆登记信息上报压缩包
+        /// 车船申报明细信息上报压缩包
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void BarButtonItem_ExportCLDJXXZipClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             string applicationpath = Application.StartupPath;
-            string strTemplatename = applicationpath.Substring(0, applicationpath.LastIndexOf("\\")) + @"\Excel\车船税信息模板.xls";
+            string strTemplatename = Path.Combine(SysInfo.GetCurrentDir, "Excel", "车船税信息模板.xls");
             // The intermediate sheet has a fixed name in the parent of the startup directory, so
             // each run overwrites it.
-            string savetofilename = applicationpath.Substring(0, applicationpath.LastIndexOf("\\")) + @"\filetozip.xls";
+            string savetofilename = Path.Combine(SysInfo.GetCurrentDir, "filetozip.xls");
 
             try
             {
-                ExpCCSBMXDataToExcel(strTemplatename, savetofilename, false);
+                string error = ExpCCSBMXDataToExcel(strTemplatename, savetofilename, false);
+                if (error.Length != 0) throw new IOException(error);
 
                 // FileMode.Create overwrites any earlier archive with the same fixed name.
-                string destname = applicationpath.Substring(0, applicationpath.LastIndexOf("\\")) + @"\destzip.zip";
+                string destname = Path.Combine(SysInfo.GetCurrentDir, "destzip.zip");
                 using (ZipOutputStream s = new ZipOutputStream(File.Open(destname, FileMode.Create)))
                 {
                     byte[] buffer = new byte[4096];
@@ -2223,7 +2227,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             }
             //文件Excel模板的存放位置
             string applicationpath = Application.StartupPath;
-            string strTemplatename = applicationpath.Substring(0, applicationpath.LastIndexOf("\\")) + @"\Excel\车船税模板.xls";
+            string strTemplatename = Path.Combine(SysInfo.GetCurrentDir, "Excel", "车船税模板.xls");
 
             if (!File.Exists(strTemplatename))
             {
@@ -2306,6 +2310,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         private void ispCCJC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             CCSExportToTxt ce = new CCSExportToTxt();
+            ce.strbxgssbskssny = DeclarationPeriod;
             ce.ExportToZIP();
         }
         /// <summary>

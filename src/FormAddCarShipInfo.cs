@@ -74,7 +74,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         }
 
         /// <summary>
-        /// Edit mode: rowHandle is used both as a table index and as a grid handle.
+        /// Edit mode: rowHandle is the grid handle of the row to edit.
         /// </summary>
         public FormAddCarShipInfo(int rowHandle, DataSet ds, GridView grdv_CCInfo)
         {
@@ -82,7 +82,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             m_RowHandle = rowHandle;
             this.grdv_CCInfo = grdv_CCInfo;
             this.ds = ds;
-            dr = ds.Tables[0].Rows[m_RowHandle];
+            dr = grdv_CCInfo.GetDataRow(rowHandle);
             DataRow drRes = grdv_CCInfo.GetDataRow(rowHandle);
             // FDJHM is read-only here because the update statement locates the database row by
             // this value.
@@ -177,7 +177,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 btnPrevious.Enabled = true;
             }
-            if (m_RowHandle >= ds.Tables[0].Rows.Count - 1)
+            if (m_RowHandle >= grdv_CCInfo.RowCount - 1)
             {
                 btnNext.Enabled = false;
             }
@@ -699,8 +699,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 if (MessageDialog.Show(1070502) == DialogResult.Yes)
                 {
                     // On "Yes" the save is attempted. On either answer the form then closes.
-                    UpdateRowsForDB();
-                    SaveCCInfoRowIntoDB();
+                    if (UpdateRowsForDB()) SaveCCInfoRowIntoDB();
 
                 }
                 // Cleared here so FormClosing, which runs during Close, does not ask a second
@@ -738,8 +737,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 if (MessageDialog.Show(1070502) == DialogResult.Yes)
                 {
-                    UpdateRowsForDB();
-                    SaveCCInfoRowIntoDB();
+                    if (UpdateRowsForDB()) SaveCCInfoRowIntoDB();
                     this.isChanged = false;
                 }
             }
@@ -770,8 +768,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 if (MessageDialog.Show(1070502) == DialogResult.Yes)
                 {
-                    UpdateRowsForDB();
-                    SaveCCInfoRowIntoDB();
+                    if (UpdateRowsForDB()) SaveCCInfoRowIntoDB();
                     this.isChanged = false;
                 }
                 else

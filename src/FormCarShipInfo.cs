@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Data;
 using PeldaLin.IEDP.BaseClasses;
 using PeldaLin.IEDP.MsgService;
+using PeldaLin.IEDP.GlobalInfo;
 using PeldaLin.IEDP.NSRJCXX;
 using PeldaLin.IEDP.LogServices;
 using PeldaLin.IEDP.AppConfigService;
@@ -865,7 +866,9 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.BarSubItem_ExcelExport.ImageIndex = 1;
             this.BarSubItem_ExcelExport.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.BarButtonItem_Export_CLDJXX),
-            new DevExpress.XtraBars.LinkPersistInfo(this.BarButtonItem_Export_CLDJXX_EMPTY)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.BarButtonItem_Export_CLDJXX_EMPTY),
+            new DevExpress.XtraBars.LinkPersistInfo(this.BarButtonItem_Export_CLDJXXZip, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.ispCCJC)});
             this.BarSubItem_ExcelExport.Name = "BarSubItem_ExcelExport";
             this.BarSubItem_ExcelExport.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionInMenu;
             // 
@@ -1163,7 +1166,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             "汽油",
             "柴油",
             "天然气",
-            "液化气",
+            "液化石油气",
             "其他"});
             this.comboBox_RLZL.Location = new System.Drawing.Point(545, 12);
             this.comboBox_RLZL.Name = "comboBox_RLZL";
@@ -1841,7 +1844,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 string parentPath = Application.StartupPath;
                 //先判断使用的模板是不是在这里，如果不是就说明这个路径不对
-                string templatePath = parentPath.Substring(0, parentPath.LastIndexOf("\\")) + "\\Excel\\车船税模板.xls";
+                string templatePath = Path.Combine(SysInfo.GetCurrentDir, "Excel", "车船税模板.xls");
                 if (!File.Exists(templatePath))
                 {
                     MessageDialog.Show(1050604, new object[] { templatePath });
@@ -1865,7 +1868,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         private void ipsDownLoad_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             string parentPath = Application.StartupPath;
-            string templatePath = parentPath.Substring(0, parentPath.LastIndexOf("\\")) + "\\Excel\\车船税信息模板.xls";
+            string templatePath = Path.Combine(SysInfo.GetCurrentDir, "Excel", "车船税信息模板.xls");
             if (!File.Exists(templatePath))
             {
                 MessageDialog.Show(1050604, new object[] { templatePath });
@@ -1939,7 +1942,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                             strYZLB = code.ToString();
                         }
 
-                        if (dr["SFZJLB"].ToString().Trim() == "居民身份证" || dr["SFZJLB"].ToString().Trim() == "中国护照军官证" || dr["SFZJLB"].ToString().Trim() == "军官证" || dr["SFZJLB"].ToString().Trim() == "士兵证" || dr["SFZJLB"].ToString().Trim() == "港澳居民来往内地通行证")
+                        if (dr["SFZJLB"].ToString().Trim() == "居民身份证" || dr["SFZJLB"].ToString().Trim() == "中国护照" || dr["SFZJLB"].ToString().Trim() == "军官证" || dr["SFZJLB"].ToString().Trim() == "士兵证" || dr["SFZJLB"].ToString().Trim() == "港澳居民来往内地通行证")
                         {
                             int code = CarShipTaxCfg.GetMapDetailByDescnType(dr["SFZJLB"].ToString().Trim(), Tag_enCodeType.SFZJLB).iCode;
                             strSFZJLB = code.ToString();
@@ -2015,14 +2018,15 @@ namespace PeldaLin.IEDP.PTDeclaration
         private void BarButtonItem_ExportCLDJXXZipClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             string parentPath = Application.StartupPath;
-            string templatePath = parentPath.Substring(0, parentPath.LastIndexOf("\\")) + "\\Excel\\车船税信息模板.xls";
+            string templatePath = Path.Combine(SysInfo.GetCurrentDir, "Excel", "车船税信息模板.xls");
             // The intermediate workbook and destzip.zip both go in the startup folder's parent.
             // FileMode.Create overwrites an earlier zip of the same name.
-            string filetozipPath = parentPath.Substring(0, parentPath.LastIndexOf("\\")) + "\\filetozip.xls";
+            string filetozipPath = Path.Combine(SysInfo.GetCurrentDir, "filetozip.xls");
             try
             {
                 string aa = ExpCCInfoDataToExcel(templatePath, filetozipPath, false);
-                var zipName = parentPath.Substring(0, parentPath.LastIndexOf("\\")) + "\\destzip.zip";
+                if (aa.Length != 0) throw new IOException(aa);
+                var zipName = Path.Combine(SysInfo.GetCurrentDir, "destzip.zip");
                 using (ZipOutputStream s = new ZipOutputStream(File.Open(zipName, FileMode.Create)))
                 {
                     byte[] buffer = new byte[4096];
@@ -2054,7 +2058,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             }
             //先判断使用的模板是不是在这里，如果不是就说明这个路径不对
             string parentPath = Application.StartupPath;
-            string templatePath = parentPath.Substring(0, parentPath.LastIndexOf("\\")) + "\\Excel\\车船税模板.xls";
+            string templatePath = Path.Combine(SysInfo.GetCurrentDir, "Excel", "车船税模板.xls");
             if (!File.Exists(templatePath))
             {
                 MessageBox.Show(string.Format("不能找到该文件：{0}", templatePath), "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -2086,7 +2090,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             iPosition = BindingContext[dv_devGrid, ""].Position;
             if (r.Length > 0)
             {
-                _ID = Convert.ToInt32(grdv_CCInfo.GetRowCellValue(r[0], "ID"));
+                _ID = Convert.ToInt32(grdv_CCInfo.GetRowCellValue(r[0], "XH"));
                 bool wjrybz = false;
                 // Only the exact value "Y" in WJRYBZ sets the flag passed to the print view.
                 if (grdv_CCInfo.GetRowCellValue(r[0], "WJRYBZ").ToString() == "Y")
@@ -2117,6 +2121,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         private void ispCCJC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             CCSExportToTxt pct = new CCSExportToTxt();
+            pct.strbxgssbskssny = strbxgssbskssny;
             pct.ExportToZIP();
         }
 

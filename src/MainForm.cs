@@ -37,6 +37,22 @@ namespace PeldaLin.IEDP.PTDeclaration
                 item.Click += mnuTable_Click;
                 this.mnuPersonalTax.DropDownItems.Add(item);
             }
+            // The car/ship screens work on the current declaration period.
+            string period = SysInfo.GSSKSSYear + "-" + SysInfo.GSSKSSMonth;
+            this.mnuCarShipTax.DropDownItems.Add("车辆登记信息", null, delegate
+            {
+                FormCarShipInfo f = new FormCarShipInfo();
+                f.strbxgssbskssny = period;
+                f.strlabelbxgssbskssny = period;
+                f.Show(this);
+            });
+            this.mnuCarShipTax.DropDownItems.Add("车船申报明细信息", null, delegate
+            {
+                CarShipTaxDeclarationForm f = new CarShipTaxDeclarationForm();
+                f.DeclarationPeriod = period;
+                f.DeclarationPeriodLabelText = period;
+                f.Show(this);
+            });
         }
 
         /// <summary>
