@@ -107,10 +107,7 @@ namespace DevExpress.XtraBars
                     {
                         height += c.PreferredSize.Height;
                     }
-                    if (host.Height < height)
-                    {
-                        host.Height = height;
-                    }
+                    host.Height = height;
                 }
             }
         }
