@@ -172,6 +172,7 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
         {
             Clear("T05001");
             int a = NewTaxpayer("工资");
+            int b = NewTaxpayer("高工资");
             Driver d = new Driver().On<FrmLoad>(Choose("radEmployee")).Open(TableName.T05001, f =>
             {
                 // A negative wage is refused and blocks saving.
@@ -181,6 +182,9 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
                 Assert.True(TypeInto(f.m_grid, a, "F05001008", 8000m));
                 // (8000 - 3500) in the 10% band, quick deduction 105
                 Assert.Equal(new[] { 4500, 0.1, 105, 345 }, new[] { "F05001019", "F05001020", "F05001021", "F05001026" }.Select(c => Value(RowOf(f.m_grid, a), c)));
+                // (20000 - 3500) in the 25% band, quick deduction 1005
+                Assert.True(TypeInto(f.m_grid, b, "F05001008", 20000m));
+                Assert.Equal(new[] { 16500, 0.25, 1005, 3120 }, new[] { "F05001019", "F05001020", "F05001021", "F05001026" }.Select(c => Value(RowOf(f.m_grid, b), c)));
                 Bar(f, "btnItemSave");
             });
             Assert.Equal(new[] { "1070107", "1070109" }, d.Shown);
