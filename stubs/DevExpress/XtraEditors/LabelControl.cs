@@ -16,14 +16,19 @@ namespace DevExpress.XtraEditors
     {
         private LabelAutoSizeMode m_AutoSizeMode;
 
-        /// <summary>Horizontal grows the label with its text; None keeps its size.</summary>
+        public LabelControl()
+        {
+            AutoSize = true;
+        }
+
+        /// <summary>Default and Horizontal grow the label with its text; None keeps its size.</summary>
         public LabelAutoSizeMode AutoSizeMode
         {
             get { return m_AutoSizeMode; }
             set
             {
                 m_AutoSizeMode = value;
-                AutoSize = value == LabelAutoSizeMode.Horizontal;
+                AutoSize = value != LabelAutoSizeMode.None;
             }
         }
     }
