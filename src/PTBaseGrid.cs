@@ -390,6 +390,15 @@ namespace PeldaLin.IEDP.PTDeclaration
             grdPTBase.DataSource = m_dsTZData.Data.Tables[0];
             grdPTBase.ProcessGridKey += new System.Windows.Forms.KeyEventHandler(this.grdGrid_ProcessGridKey);
 
+            // Rows generated from the register get their computed columns once they are bound.
+            for (int i = 0; i < m_dsTZData.Data.Tables[0].Rows.Count; i++)
+            {
+                if (m_dsTZData.Data.Tables[0].Rows[i].RowState == DataRowState.Added)
+                {
+                    InitTZExpressEngine(i);
+                    TableAutoCalculate(i, m_TableInfo.ColNameAotu);
+                }
+            }
 
             if (m_TableInfo.TableName.Equals(TableName.T05007))
             {

@@ -175,6 +175,8 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
             int b = NewTaxpayer("高工资");
             Driver d = new Driver().On<FrmLoad>(Choose("radEmployee")).Open(TableName.T05001, f =>
             {
+                // Generated rows come computed: no wage yet, no tax.
+                Assert.Equal(new[] { 0.0, 0.0, 0.0 }, new[] { "F05001019", "F05001020", "F05001026" }.Select(c => Value(RowOf(f.m_grid, a), c)));
                 // A negative wage is refused and blocks saving.
                 Assert.False(TypeInto(f.m_grid, a, "F05001008", -1m));
                 Bar(f, "btnItemSave");
