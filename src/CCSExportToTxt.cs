@@ -20,7 +20,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         private string str_bxgssbskssny;
 
         private string sbyf = SysInfo.GSSKSSYear + "年" + SysInfo.GSSKSSMonth + "月";
-        private string startupPath = AppDomain.CurrentDomain.BaseDirectory;
+        private string startupPath = Application.StartupPath;
 
         private string filename_ccxx = "";
 

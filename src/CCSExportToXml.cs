@@ -26,7 +26,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         string m_UnZipPwd = "<unzip-password>";//解压数据文件时的密码
 
         string filename_ccxx = "";//车辆基础信息
-        string startupPath = AppDomain.CurrentDomain.BaseDirectory;//当前路径
+        string startupPath = Application.StartupPath;//当前路径
 
         /// <summary>
         /// Year and month are joined with the 年 and 月 suffixes, giving text such as "2015年3月".

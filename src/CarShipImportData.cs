@@ -289,7 +289,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 object[,] data = null;
                 // This throws when no table has the given code, and that is handled by the catch
                 // below.
-                strTable = CarShipImportData.GetTableNameByCode(strSpeTableCode);
+                strTable = ImportData.GetTableNameByCode(strSpeTableCode);
                 System.Windows.Forms.Application.DoEvents();
                 // Lookup is by sheet name. A workbook without a sheet named after the table
                 // throws, and the catch reports it as a template format error.
@@ -381,9 +381,9 @@ namespace PeldaLin.IEDP.PTDeclaration
         {
             //获得数据库对应列
             Hashtable importColumns = new Hashtable();
-            string tableCode = CarShipImportData.GetTableCodeByName(tableName);
+            string tableCode = ImportData.GetTableCodeByName(tableName);
 
-            DataTable dtColumns = CarShipImportData.GetImportColumnsByTableCode(tableCode).Tables[0];
+            DataTable dtColumns = ImportData.GetImportColumnsByTableCode(tableCode).Tables[0];
             foreach (DataRow row in dtColumns.Rows)
             {
                 importColumns.Add(row["ColumnName"], null);
@@ -590,7 +590,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             string tableCode = string.Empty;
             try
             {
-                tableCode = CarShipImportData.GetTableCodeByName(tableName);
+                tableCode = ImportData.GetTableCodeByName(tableName);
             }
             catch (Exception ex)
             {

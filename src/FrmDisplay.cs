@@ -175,9 +175,6 @@ namespace PeldaLin.IEDP.PTDeclaration
                 case TableName.T05005:
                     this.btnItemImport.Enabled = false;
                     break;
-                case TableName.NSR://纳税人信息登记
-                    this.btnItemImport.Enabled = false;
-                    break;
                 case TableName.PTBase:
                     this.btnItemImport.Enabled = false;
                     break;

@@ -168,7 +168,6 @@ namespace PeldaLin.IEDP.PTDeclaration
             ShowCheckMessage._iCount = 0;
             ShowCheckMessage.SetCheckStatusToNoCheck();
             ShowCheckMessage.ShowCheckMsg(m_excelData, m_tableSheet);
-            UpdateProgress.End();
             return ShowCheckMessage.checkStatus != ShowCheckMessage.CheckStatus.NoCheck;
         }
 
@@ -230,17 +229,14 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
                 if (!new ImportExcel(m_grid).ImportExcelTaxData(ds.Tables[0]) || !SaveDetailTables(ds))
                 {
-                    UpdateProgress.End();
                     MessageDialog.Show(1070110);
                     return;
                 }
-                UpdateProgress.End();
                 ShowCheckMessage.ShowImportSuccessMsg(count);
             }
             finally
             {
                 SysInfo.IsImportExcel = false;
-                UpdateProgress.End();
             }
             m_panel.Refresh();
             DialogResult = DialogResult.OK;

@@ -173,7 +173,6 @@ namespace PeldaLin.IEDP.PTDeclaration
             // Only the displayed existing rows decide CheckExists; the filtered-out zero-amount
             // rows are ignored.
             SetCheckStatus(totalCount, tempInvalidRowNumber.Count, tableExistDisplay.Rows.Count);
-            UpdateProgress.End();
 
             switch (checkStatus)
             {

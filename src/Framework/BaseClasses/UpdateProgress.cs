@@ -5,7 +5,7 @@ namespace PeldaLin.IEDP.BaseClasses
 {
     /// <summary>
     /// A small window that tells the user what a long task is doing: Begin shows it, SetMessage
-    /// changes its text (showing it first if needed), End closes it.
+    /// changes its text while it is shown, End closes it.
     /// </summary>
     public static class UpdateProgress
     {
@@ -16,14 +16,6 @@ namespace PeldaLin.IEDP.BaseClasses
         /// Shows the window with a waiting message.
         /// </summary>
         public static void Begin()
-        {
-            SetMessage("正在处理，请稍等...");
-        }
-
-        /// <summary>
-        /// Shows the message in the window and paints it at once.
-        /// </summary>
-        public static void SetMessage(string message)
         {
             if (s_Window == null || s_Window.IsDisposed)
             {
@@ -41,6 +33,17 @@ namespace PeldaLin.IEDP.BaseClasses
                 s_Window.Controls.Add(s_Message);
                 s_Window.Show();
             }
+            SetMessage("正在处理，请稍等...");
+        }
+
+        /// <summary>
+        /// Shows the message in the window that Begin opened and paints it at once; without one
+        /// nothing happens.
+        /// </summary>
+        public static void SetMessage(string message)
+        {
+            if (s_Window == null || s_Window.IsDisposed)
+                return;
             s_Message.Text = message;
             s_Window.Refresh();
         }

@@ -155,11 +155,8 @@ namespace PeldaLin.IEDP.PTFrameWork
         {
             switch (tn)
             {
-                case TableName.DWXX:
                 case TableName.dtbDeclaration:
                     return "T05001";
-                case TableName.NSR:
-                    return "T05002";
                 case TableName.PTBase:
                 case TableName.IEDP_PT_FD_SD_GFZ_ZJSR:
                     return "T05003";
@@ -169,8 +166,6 @@ namespace PeldaLin.IEDP.PTFrameWork
                     return "T05008";
                 case TableName.Table0116:
                     return "T05010";
-                case TableName.BF:
-                case TableName.HSDZB12:
                 case TableName.t05012:
                 case TableName.F05012:
                     return "T05012";

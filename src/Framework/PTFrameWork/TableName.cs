@@ -3,7 +3,7 @@ namespace PeldaLin.IEDP.PTFrameWork
     /// <summary>
     /// Declaration tables; a member's name is the table's name (its ToString is used as the DB
     /// table name). Members other than T050xx are names the code uses for the same tables
-    /// (DWXX, NSR, BF, …) or for tables of other modules; TableInfo maps them to their table.
+    /// (PTBase, t05012, …) or for tables of other modules; TableInfo maps them to their table.
     /// </summary>
     public enum TableName
     {
@@ -23,10 +23,6 @@ namespace PeldaLin.IEDP.PTFrameWork
         T05015,
         T05017,
         T05018,
-        DWXX,
-        NSR,
-        BF,
-        HSDZB12,
         PTBase,
         t05007,
         t05012,
