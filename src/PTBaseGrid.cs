@@ -1238,16 +1238,19 @@ namespace PeldaLin.IEDP.PTDeclaration
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
+                // Enter posts the value, then moves to the next cell that takes focus when
+                // KeyRight is set, and to the row below otherwise.
+                grdvPTBase.CloseEditor();
                 if (KeyRight)
                 {
-                    // Enter moves to the next cell when KeyRight is set, and to the row below
-                    // otherwise.
-                    System.Windows.Forms.SendKeys.Send("{tab}");
+                    int next = grdvPTBase.VisibleColumns.IndexOf(grdvPTBase.FocusedColumn) + 1;
+                    while (next < grdvPTBase.VisibleColumns.Count && !grdvPTBase.VisibleColumns[next].OptionsColumn.AllowFocus) next++;
+                    if (next < grdvPTBase.VisibleColumns.Count) grdvPTBase.FocusedColumn = grdvPTBase.VisibleColumns[next];
                     e.Handled = true;
                 }
                 else
                 {
-                    System.Windows.Forms.SendKeys.Send("{down}");
+                    grdvPTBase.MoveNext();
                     e.Handled = true;
                 }
             }
@@ -1951,6 +1954,8 @@ namespace PeldaLin.IEDP.PTDeclaration
             param.IsBuBao = isBuBao;
             param.FocusColumnName = FocusColumnName;
             PopModifyForm(param);
+            // The detail form may have changed the row, so the engine takes its values again.
+            InitTZExpressEngine(grdvPTBase.FocusedRowHandle);
         }
 
         /// <summary>

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraReports.Localization;
 using PeldaLin.IEDP.BaseClasses;
@@ -7,8 +9,9 @@ using PeldaLin.IEDP.DataProveder.Service;
 namespace PeldaLin.IEDP.PTDeclaration
 {
     /// <summary>
-    /// Starts the declaration module: makes sure the database exists, loads the car/ship code
-    /// tables, sets the report texts and opens the main window.
+    /// Starts the declaration module in the Chinese culture it is written for: makes sure the
+    /// database exists, loads the car/ship code tables, sets the report texts and opens the main
+    /// window.
     /// </summary>
     public static class Program
     {
@@ -25,6 +28,8 @@ namespace PeldaLin.IEDP.PTDeclaration
         /// </summary>
         public static MainForm CreateMainForm()
         {
+            // Sums show in ¥ and dates as on its users' Chinese systems.
+            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("zh-CN");
             // Creates the database from Database\*.sql on the first start.
             Singleton<DataProviderService>.Instance.GetConnectionString();
             CarShipTaxCfg.ReadXmlCfgForCarShipTax();

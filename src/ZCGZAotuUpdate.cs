@@ -92,15 +92,21 @@ namespace PeldaLin.IEDP.PTDeclaration
                         DataRow[] rest = grid_Auto.GridDataSet.Tables[0].Select(" NSRID=" + dr["NSRID"]);
                         if (rest.Length > 0)//删除做为重新生成的条件
                         {
-                            rest[0].Delete();
                             // The person's row is deleted and rebuilt from their year-wide T05001
-                            // sums. If no sums are found, the deletion is still saved.
+                            // sums, then recalculated. If no sums are found, the deletion is still
+                            // saved.
                             DataSet dis = PTSHY.GetWholeYearT05001SumData(dr["ZJLX_DM"].ToString(), dr["F05001004"].ToString());
                             if (dis.Tables[0].Rows.Count > 0)
                             {
                                 long lsid = SysInfo.GetAvailableID();
                                 grid_Auto.Add(tiT05007, dis.Tables[0].Rows[0], lsid);
+                                // Recalculated before the old row is deleted: until then the
+                                // new row's grid handle is its table index, as the engine needs.
+                                int y = grid_Auto.GridDataSet.Tables[0].Rows.Count - 1;
+                                grid_Auto.InitTZExpressEngine(y);
+                                grid_Auto.TableAutoCalculate(y, tiT05007.ColNameAotu);
                             }
+                            rest[0].Delete();
                             // This saves once per modified person, inside the loop.
                             grid_Auto.UpdateData();//这样做的目的是因为本期决定数据相对较少。直接生成、重新算反而好
                         }

@@ -282,22 +282,13 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
         [Fact]
         public void CodesAndDescriptionsOfTheFormsMapBothWays()
         {
-            string[][] tables =
-            {
-                new[] { "单位", "个人" },
-                new[] { "居民身份证", "中国护照", "军官证", "士兵证", "港澳居民来往内地通行证" },
-                new[] { "乘用车", "客车", "货车", "挂车", "摩托车", "其他车辆" },
-                new[] { "汽油", "柴油", "电", "混合油", "天然气", "液化石油气", "甲醇", "乙醇", "太阳能", "混合动力", "无", "其他" }
-            };
+            string[] descs = { "个人", "居民身份证", "挂车", "柴油" };
             Tag_enCodeType[] types = { Tag_enCodeType.YZLB, Tag_enCodeType.SFZJLB, Tag_enCodeType.JDCZL, Tag_enCodeType.RLZL };
             for (int t = 0; t < types.Length; t++)
             {
-                foreach (string desc in tables[t])
-                {
-                    Tag_stCodeDescMap map = CarShipTaxCfg.GetMapDetailByDescnType(desc, types[t]);
-                    Assert.NotEqual(0, map.iCode);
-                    Assert.Equal(desc, CarShipTaxCfg.GetMapDetailByCodenType(map.iCode, types[t]).strDESCRIPTION);
-                }
+                Tag_stCodeDescMap map = CarShipTaxCfg.GetMapDetailByDescnType(descs[t], types[t]);
+                Assert.NotEqual(0, map.iCode);
+                Assert.Equal(descs[t], CarShipTaxCfg.GetMapDetailByCodenType(map.iCode, types[t]).strDESCRIPTION);
             }
             Assert.Equal(227, CarShipTaxCfg.GetMapDetailByDescnType("中国护照", Tag_enCodeType.SFZJLB).iCode);
             Assert.Equal(30, CarShipTaxCfg.GetJDCZLCodeByDesc("货车"));

@@ -59,8 +59,10 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
         /// <summary>The agent's saved rows (where "now": of the current period).</summary>
         internal static DataTable Saved(string table, string where, params object[] args)
         {
-            where = where.Replace("now", "cYear='" + SysInfo.GSSKSSYear + "' and cPeriod='" + SysInfo.GSSKSSMonth + "'");
-            return Dps.QueryData("select * from " + table + " where cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "' and " + where, args).Tables[0];
+            int n = args.Length;
+            where = where.Replace("now", "cYear=@p" + (n + 1) + " and cPeriod=@p" + (n + 2));
+            object[] values = args.Concat(new object[] { SysInfo.CurrentNSRDZDAH.ToString(), SysInfo.GSSKSSYear, SysInfo.GSSKSSMonth }).ToArray();
+            return Dps.QueryData("select * from " + table + " where cTaxRegCode=@p" + n + " and " + where, values).Tables[0];
         }
 
         internal static void OpenFromMenu(TableName table)
@@ -137,15 +139,15 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
             Find<Button>(form, button).PerformClick();
         }
 
-        /// <summary>Types into a cell as a user does (focus it, edit, leave); false when refused.</summary>
-        private static bool TypeInto(PTBaseGrid grid, int nsrid, string field, object value)
+        /// <summary>Types into a cell as a user does (focus it, edit, leave or press key); false when refused.</summary>
+        private static bool TypeInto(PTBaseGrid grid, int nsrid, string field, object value, Keys key = Keys.None)
         {
             GridView view = grid.grdvPTBase;
             const BindingFlags inner = BindingFlags.NonPublic | BindingFlags.Instance;
             typeof(GridView).GetMethod("OnHostFocus", inner).Invoke(view, new object[] { HandleOf(grid, nsrid), view.Columns.Cast<GridColumn>().Single(c => c.FieldName == field) });
             typeof(GridView).GetMethod("ShowEditor", inner).Invoke(view, null);
             Field<BaseEdit>(view, "m_Editor").EditValue = value;
-            return view.PostEditor();
+            return key == Keys.None ? view.PostEditor() : (bool)typeof(GridView).GetMethod("ProcessKey", inner).Invoke(view, new object[] { key });
         }
 
         private static void Select(ImageComboBoxEdit box, string text)
@@ -196,6 +198,19 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
             {
                 Assert.False(f.m_grid.GridDataSet.HasChanges());
                 Assert.Equal(8000, Value(RowOf(f.m_grid, a), "F05001008"));
+            });
+        }
+
+        [Fact]
+        public void EnterPostsTheCellAndMovesToTheNextCell()
+        {
+            Clear("T05001");
+            int a = NewTaxpayer("回车");
+            new Driver { Answer = DialogResult.No }.On<FrmLoad>(Choose("radEmployee")).Open(TableName.T05001, f =>
+            {
+                Assert.True(TypeInto(f.m_grid, a, "F05001008", 8000m, Keys.Return));
+                Assert.Equal(345, Value(RowOf(f.m_grid, a), "F05001026"));
+                Assert.Equal("F05001009", f.m_grid.grdvPTBase.FocusedColumn.FieldName);
             });
         }
 
@@ -493,6 +508,25 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
                 Bar(f, "btnItemDelete");
             });
             Assert.Null(related());
+        }
+
+        [Fact]
+        public void WagesSaveRebuildsTheSpecialIndustryYearRowWithItsTax()
+        {
+            Clear("T05001", "T05007");
+            int a = NewTaxpayer("特殊");
+            Sql("insert into T05007 (cID, NSRID, cYear, cPeriod, cTaxRegCode, YXBZ, F05007923) values (@p0, @p1, @p2, @p3, @p4, 'Y', 0)",
+                SysInfo.GetAvailableID(), a, SysInfo.GSSKSSYear, SysInfo.GSSKSSMonth, SysInfo.CurrentNSRDZDAH.ToString());
+            Action<Driver, decimal> wages = (d, amount) => d.Open(TableName.T05001, f =>
+            {
+                Assert.True(TypeInto(f.m_grid, a, "F05001008", amount));
+                Bar(f, "btnItemSave");
+            });
+            wages(new Driver().On<FrmLoad>(Choose("radEmployee")), 9000m);
+            wages(new Driver(), 10000m);
+            // The saved change rebuilds the row from the year's wages: 10000 - 3500 = 6500 in one
+            // month, at 20%, quick deduction 555.
+            Assert.Equal(745, Value(Saved("T05007", "NSRID=@p0", a).Rows.Cast<DataRow>().Single(), "F05007210"));
         }
 
         /// <summary>

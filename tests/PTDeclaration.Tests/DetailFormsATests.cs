@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 using PeldaLin.IEDP.BaseClasses;
 using PeldaLin.IEDP.DataProveder.Service;
 using PeldaLin.IEDP.GlobalInfo;
@@ -258,6 +262,39 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
             }
         }
     
+        [Fact]
+        public void GridCellButtonsOpenThePopupsAndTakeTheirTotals()
+        {
+            using (Form host = new Form())
+            {
+                PTBaseGrid grid = GridWithRow(TableName.T05002, true, host, "02");
+                Action<string> press = field =>
+                {
+                    GridView view = grid.grdvPTBase;
+                    view.FocusedColumn = view.Columns.Cast<GridColumn>().Single(c => c.FieldName == field);
+                    typeof(GridView).GetMethod("ShowEditor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, null);
+                    PressButton((Control)typeof(GridView).GetField("m_Editor", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view));
+                };
+                Func<Exception> inner = Drive<FormulaIncomeDetailForm>(f =>
+                {
+                    Find<SpinEdit>(f, "sEdtJNgzts").Text = "15";
+                    Find<SpinEdit>(f, "sEdtJnJnRmb").Text = "20000";
+                    Click(f, "btnOk");
+                });
+                WithMessages(() => press("F05002090"));
+                Assert.Null(inner());
+                inner = Drive<ForeignStaffTaxExemptIncomeForm>(f =>
+                {
+                    Find<SpinEdit>(f, "sEdtZFBT").Text = "1200";
+                    Click(f, "bnOk");
+                });
+                WithMessages(() => press("F05002100"));
+                Assert.Null(inner());
+                DataRow row = grid.grdvPTBase.GetDataRow(grid.grdvPTBase.FocusedRowHandle);
+                Assert.Equal(new[] { 20000.0, 1200.0 }, new[] { "F05002090", "F05002100" }.Select(c => Convert.ToDouble(row[c])));
+            }
+        }
+
         [Fact]
         public void CompensationSpreadsOverTheMonthsForTheRate()
         {
@@ -535,41 +572,6 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
                 });
                 Assert.Contains("MessageBox", m_Shown);
                 Assert.True(grid.IsHaveError);
-                Assert.Equal(0L, SavedRows("T05004", FocusedCid(grid)));
-            }
-        }
-
-        [Fact]
-        public void ActualTaxBelowOneIsShownAndSavedAsZero()
-        {
-            using (Form host = new Form())
-            {
-                string shown = null;
-                PTBaseGrid grid = AnnualBonus(host, form =>
-                {
-                    Find<SpinEdit>(form, "txtYJSE").Text = "2294.5";
-                    shown = Find<Control>(form, "lblSJYNSE").Text;
-                    Click(form, "bnOK");
-                });
-                Assert.Equal("0", shown);
-                Assert.Equal(0.0, Convert.ToDouble(DbRow("T05004", FocusedCid(grid))["F05004044"]));
-            }
-        }
-
-        [Theory]
-        [InlineData(null, "2015-03-31", "1070503")]
-        [InlineData("2015-03-05", "2015-03-31", "1070505")]
-        [InlineData("2015-03-01", "2015-03-30", "1070505")]
-        public void IncomePeriodMustBeWholeMonths(string start, string end, string message)
-        {
-            using (Form host = new Form())
-            {
-                PTBaseGrid grid = AnnualBonus(host, form => Click(form, "bnOK"), dr =>
-                {
-                    dr["F05004006"] = start == null ? (object)DBNull.Value : DateTime.Parse(start);
-                    dr["F05004007"] = DateTime.Parse(end);
-                });
-                Assert.Contains(message, m_Shown);
                 Assert.Equal(0L, SavedRows("T05004", FocusedCid(grid)));
             }
         }

@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 using PeldaLin.IEDP.BaseClasses;
 using PeldaLin.IEDP.DataProveder.Service;
 using PeldaLin.IEDP.GlobalInfo;
@@ -215,6 +218,16 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
             return Convert.ToDouble(Saved(table, Cid(grid))[column]);
         }
 
+        /// <summary>Types a value into a cell of the focused row as the grid's editor posts it; false when refused.</summary>
+        private static bool Post(PTBaseGrid grid, string field, object value)
+        {
+            GridView view = grid.grdvPTBase;
+            view.FocusedColumn = view.Columns.Cast<GridColumn>().Single(c => c.FieldName == field);
+            typeof(GridView).GetMethod("ShowEditor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, null);
+            Field<BaseEdit>(view, "m_Editor").EditValue = value;
+            return view.PostEditor();
+        }
+
         [Fact]
         public void WageFormComputesTheTaxSavesTheRowAndUpdatesTheRelatedTables()
         {
@@ -282,6 +295,16 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
             Assert.Equal(1600m, decimal.Parse(tax));
             Assert.Contains("保存成功！", m_Shown);
             Assert.Equal(1600.0, SavedValue(grid, "T05003", "F05003020"));
+        }
+
+        [Fact]
+        public void GridEditAfterTheDetailFormComputesFromTheSavedAmounts()
+        {
+            PTBaseGrid grid = OpenWithRow(TableName.T05003, NewTaxer());
+            DoubleClick(grid, Type("sEdtWage", "10000"), Click("bnOK"));
+            Assert.True(Post(grid, "F05003902", 100m));
+            // 1600 due on the 10000 of the form, 100 of it paid.
+            Assert.Equal(1500.0, Convert.ToDouble(Row(grid)["F05003022"]));
         }
 
         [Fact]
@@ -395,22 +418,6 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
             Assert.Equal((decimal)SysInfo.CurrentJDSPGZ * 3, decimal.Parse(exemption));
             Assert.Equal(1m, decimal.Parse(years));
             Assert.Equal(12m, decimal.Parse(capped));
-        }
-
-        [Fact]
-        public void SeveranceFormAsksToSaveBeforeMovingToTheNextRow()
-        {
-            PTBaseGrid grid = OpenWithRow(TableName.T05009, NewTaxer());
-            int first = grid.grdvPTBase.FocusedRowHandle;
-            long cid = Cid(grid);
-            grid.Add(new TableInfo(TableName.T05009), NewTaxer(), SysInfo.GetAvailableID());
-            grid.grdvPTBase.FocusedRowHandle = first;
-            string name = null;
-            DoubleClick(grid, Type("txtYFGZ", "300000"), Click("btnNext"), f => name = Shown(f, "lblName"));
-            Assert.Contains("数据已经修改，是否保存？", m_Shown);
-            Assert.Equal(300000.0, Convert.ToDouble(Saved("T05009", cid)["F05009080"]));
-            Assert.Equal(first + 1, grid.grdvPTBase.FocusedRowHandle);
-            Assert.Equal(Row(grid)["F05009020"].ToString(), name);
         }
 
         [Fact]

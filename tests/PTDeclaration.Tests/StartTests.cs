@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,6 +13,17 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
             {
                 Assert.Equal("个人所得税", form.PersonalTaxMenu.Text);
                 Assert.Equal("车船税", form.CarShipTaxMenu.Text);
+            }
+        }
+
+        [Fact]
+        public void StartRunsInTheChineseCulture()
+        {
+            using (Program.CreateMainForm())
+            {
+                // Footer sums ("{0:c2}") in yuan, not "¤".
+                Assert.Equal("zh-CN", CultureInfo.CurrentCulture.Name);
+                Assert.Contains(string.Format("{0:c2}", 1m)[0], "¥￥");
             }
         }
     }

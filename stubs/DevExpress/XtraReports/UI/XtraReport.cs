@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 
@@ -66,20 +65,6 @@ namespace DevExpress.XtraReports.UI
             {
                 AddBand(ps, footer, rows.Count - 1);
             }
-        }
-
-        /// <summary>Shows the report in a preview window.</summary>
-        public void ShowPreview()
-        {
-            CreateDocument();
-            PrintingSystem.ShowPreview(null, false);
-        }
-
-        /// <summary>Shows the report in a modal preview window.</summary>
-        public void ShowPreviewDialog()
-        {
-            CreateDocument();
-            PrintingSystem.ShowPreview(Form.ActiveForm, true);
         }
 
         private T FindBand<T>() where T : Band

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (DevExpress.XtraGrid.Views.Grid.GridView), written from the callers in src/.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -99,10 +100,21 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public GridColumn PressedColumn { get; internal set; }
 
-        /// <summary>The focused column (null before any row is bound).</summary>
+        /// <summary>The focused column (null before any row is bound); setting it posts the open editor.</summary>
         public GridColumn FocusedColumn
         {
             get { return m_FocusedColumn; }
+            set
+            {
+                SetFocusedColumn(value);
+                CallHost(host => host.ShowFocus());
+            }
+        }
+
+        /// <summary>The shown columns in display order.</summary>
+        public ReadOnlyCollection<GridColumn> VisibleColumns
+        {
+            get { return Array.AsReadOnly(ShownColumns()); }
         }
 
         /// <summary>Handle of the focused row (negative when none); setting it posts the open editor and raises FocusedRowChanged.</summary>
@@ -266,12 +278,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void CloseEditor()
         {
             TryCloseEditor();
-        }
-
-        /// <summary>Posts the open editor's value; false when it is not valid.</summary>
-        public bool UpdateCurrentRow()
-        {
-            return TryCloseEditor();
         }
 
         /// <summary>The bound rows, or null.</summary>
@@ -700,7 +706,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool CanEdit(GridColumn column)
         {
             return column != null && OptionsBehavior.Editable && column.OptionsColumn.AllowEdit
-                && column.OptionsColumn.AllowFocus && !column.OptionsColumn.ReadOnly;
+                && column.OptionsColumn.AllowFocus;
         }
 
         private void ToggleCheck()
@@ -714,6 +720,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Raises ValidatingEditor, writes the value to the row and raises CellValueChanged; false when rejected.</summary>
         private bool PostValue(int rowHandle, GridColumn column, object value)
         {
+            if (column.OptionsColumn.ReadOnly)
+            {
+                // A read-only column opens its editor (its buttons work), but takes no value.
+                return true;
+            }
             BaseContainerValidateEditorEventArgs e = new BaseContainerValidateEditorEventArgs(value ?? DBNull.Value);
             if (ValidatingEditor != null)
             {
