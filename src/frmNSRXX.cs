@@ -672,9 +672,13 @@ namespace PeldaLin.IEDP.PTDeclaration
 
                 }
                 form.Activate();
-                // Binds the table itself, not dvNSRXX. The GYBZ filter on dvNSRXX does not apply
-                // to this binding.
-                gridControl1.DataSource = dsNSRXX.Tables[0];
+                // Bound through dvNSRXX with Load's filter, so the search filters the new list.
+                dvNSRXX = dsNSRXX.Tables[0].DefaultView;
+                if ((m_TableName != TableName.XZGH) && (m_TableName != TableName.TJ_JMSSTJYBSTJB) && (m_TableName != TableName.t03007))
+                {
+                    dvNSRXX.RowFilter = "GYBZ='Y'";
+                }
+                gridControl1.DataSource = dvNSRXX;
                 this.gridView1.MoveLast();
             }
         }

@@ -218,7 +218,7 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
         public void AddTakesTheTaxpayerPickedInTheRegisterAfterEnteringThem()
         {
             Clear("T05001");
-            string name = "新员工" + SysInfo.GetAvailableID();
+            string name = "新员工" + SysInfo.GetAvailableID(), number = ResidentID();
             Driver d = new Driver();
             d.On<FrmLoad>(Choose("radManual")).On<frmNSRXX>(f =>
             {
@@ -227,20 +227,74 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
             }).On<NSRJCXX.NSRJCXX>(f =>
             {
                 Field<TextBox>(f, "txtXMZW").Text = name;
-                Field<TextBox>(f, "txtSFZZHM").Text = "ID" + name;
+                Field<TextBox>(f, "txtSFZZHM").Text = number;
                 Field<Button>(f, "btnOK").PerformClick();
             }).Open(TableName.T05001, f =>
             {
                 Assert.Empty(Rows(f.m_grid));
                 Bar(f, "btnItemAdd");
                 DataRow dr = Rows(f.m_grid).Single();
-                Assert.Equal(new object[] { name, "居民身份证", "ID" + name, "正常工资薪金收入", "2015-03-01", "2015-03-31", 3500.0 },
+                Assert.Equal(new object[] { name, "居民身份证", number, "正常工资薪金收入", "2015-03-01", "2015-03-31", 3500.0 },
                     new object[] { dr["F05001002"], dr["F05001003"], dr["F05001004"], dr["F05001007"], Day(dr, "F05001005"), Day(dr, "F05001006"), Value(dr, "F05001016") });
                 d.Answer = DialogResult.No;
             });
             // Closing asked to save the new row; "no" keeps it out of the database.
             Assert.Equal(new[] { "1070204" }, d.Shown);
             Assert.Empty(Saved("T05001", "F05001002=@p0", name).Rows);
+        }
+
+        [Fact]
+        public void SearchFiltersThePickerAfterAQuickAdd()
+        {
+            Clear("T05001");
+            string name = "快添" + SysInfo.GetAvailableID();
+            Action<NSRJCXX.NSRJCXX, string> enter = (f, who) =>
+            {
+                Field<TextBox>(f, "txtXMZW").Text = who;
+                Field<TextBox>(f, "txtSFZZHM").Text = ResidentID();
+                Field<Button>(f, "btnOK").PerformClick();
+            };
+            new Driver().On<FrmLoad>(Choose("radManual")).On<frmNSRXX>(f =>
+            {
+                Click(f, "btnAdd");
+                Click(f, "btnAdd");
+                Find<TextBox>(f, "txtName").Text = name + "甲";
+                Click(f, "btnSearch");
+                Assert.Equal(1, ((GridView)Find<GridControl>(f, "gridControl1").MainView).RowCount);
+                Click(f, "btnCancel");
+            }).On<NSRJCXX.NSRJCXX>(f => enter(f, name + "甲")).On<NSRJCXX.NSRJCXX>(f => enter(f, name + "乙"))
+                .Open(TableName.T05001, f => Bar(f, "btnItemAdd"));
+        }
+
+        [Fact]
+        public void QuickAddRefusesABadResidentIDNumberAsTheImportDoes()
+        {
+            Clear("T05001");
+            string name = "证号" + SysInfo.GetAvailableID(), good = ResidentID();
+            Driver d = new Driver().On<FrmLoad>(Choose("radManual")).On<frmNSRXX>(f =>
+            {
+                Click(f, "btnAdd");
+                Click(f, "btnCancel");
+            }).On<NSRJCXX.NSRJCXX>(f =>
+            {
+                Field<TextBox>(f, "txtXMZW").Text = name;
+                // Too short, then a wrong check character: each refused, the form stays open.
+                foreach (string number in new[] { "12345", good.Substring(0, 17) + (good[17] == '0' ? '1' : '0'), good })
+                {
+                    Assert.Equal(DialogResult.None, f.DialogResult);
+                    Field<TextBox>(f, "txtSFZZHM").Text = number;
+                    Field<Button>(f, "btnOK").PerformClick();
+                }
+            }).Open(TableName.T05001, f => Bar(f, "btnItemAdd"));
+            Assert.Equal(new[] { "MessageBox", "MessageBox" }, d.Shown);
+            Assert.Equal(new object[] { good }, Dps.QueryData("select SFZZHM from IEDP_NSRXX where XMZW=@p0", name).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+        }
+
+        /// <summary>A new valid 18-digit resident ID number (GB 11643).</summary>
+        private static string ResidentID()
+        {
+            string id = "11010119900101" + (SysInfo.GetAvailableID() % 1000).ToString("000");
+            return id + "10X98765432"[Enumerable.Range(0, 17).Sum(i => (id[i] - '0') * ((1 << (17 - i)) % 11)) % 11];
         }
 
         [Fact]
