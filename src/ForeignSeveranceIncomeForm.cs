@@ -732,6 +732,8 @@ namespace PeldaLin.IEDP.PTDeclaration
 
             }
 
+            this.lblGJ.Text = PeldaLin.IEDP.CodeRelationBizWarppService.BizWarppService.GetNameByCode("国家地区", dr["GJ_DM"].ToString());
+
             if (dr["F05011040"] != null)
             {
 

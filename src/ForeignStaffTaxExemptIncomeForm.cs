@@ -817,7 +817,7 @@ namespace PeldaLin.IEDP.PTDeclaration
 			txtID.Text = dsWjryInfo.Tables[0].Rows[0]["SFZZHM"].ToString();
 			String s = dsWjryInfo.Tables[0].Rows[0]["SFZZLX"].ToString();
 			// Shows the display name for the stored ID type code, not the code itself.
-			txtIDType.Text = BizWarppService.GetNameByCode("身份证照类型", s);
+			txtIDType.Text = BizWarppService.GetNameByCode("居留证类型", s);
 
 			//绑定数据
 			if (dsWJRYMSSRMX.Tables[0].Rows.Count != 0)

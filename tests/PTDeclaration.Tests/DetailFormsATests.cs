@@ -644,5 +644,25 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
                 Assert.Equal(0L, SavedRows("T05004", FocusedCid(grid)));
             }
         }
+
+        [Fact]
+        public void ForeignFormsShowTheCountryAndIdTypeOfTheRegister()
+        {
+            using (Form host = new Form())
+            {
+                string country = null, idType = null;
+                PTBaseGrid grid = GridWithRow(TableName.T05011, true, host);
+                WithMessages(() => OpenFromGrid<ForeignSeveranceIncomeForm>(grid, f => country = Find<Control>(f, "lblGJ").Text));
+                // Registered as the register form enters a foreigner: country 840, ID type 208.
+                TaxerInfo taxer = new TaxerInfo { NSRId = DeclarationCoreTests.NewTaxpayer("外籍", true) };
+                WithMessages(() =>
+                {
+                    Drive<ForeignStaffTaxExemptIncomeForm>(f => idType = Find<Control>(f, "txtIDType").Text);
+                    OpenCellPopup("05002100", PopupParams(taxer, SysInfo.GetAvailableID(), ""), host);
+                });
+                Assert.Equal("美国", country);
+                Assert.Equal("外国护照", idType);
+            }
+        }
     }
 }
