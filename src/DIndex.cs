@@ -370,7 +370,6 @@ namespace PeldaLin.IEDP.PTDeclaration
             // The wait cursor is set on the new form before it is shown; resetting it is left to
             // the form.
             m_frmNew.Cursor = Cursors.WaitCursor;
-            m_frmNew.StartPosition = FormStartPosition.Manual;
             m_frmNew.WindowState = FormWindowState.Normal;
         }
     }
