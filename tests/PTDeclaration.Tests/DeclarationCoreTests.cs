@@ -145,9 +145,16 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
             GridView view = grid.grdvPTBase;
             const BindingFlags inner = BindingFlags.NonPublic | BindingFlags.Instance;
             typeof(GridView).GetMethod("OnHostFocus", inner).Invoke(view, new object[] { HandleOf(grid, nsrid), view.Columns.Cast<GridColumn>().Single(c => c.FieldName == field) });
-            typeof(GridView).GetMethod("ShowEditor", inner).Invoke(view, null);
-            Field<BaseEdit>(view, "m_Editor").EditValue = value;
+            OpenEditor(view, field).EditValue = value;
             return key == Keys.None ? view.PostEditor() : (bool)typeof(GridView).GetMethod("ProcessKey", inner).Invoke(view, new object[] { key });
+        }
+
+        /// <summary>Focuses a column of the focused row and opens its editor, as a click on the cell does.</summary>
+        internal static BaseEdit OpenEditor(GridView view, string field)
+        {
+            view.FocusedColumn = view.Columns.Cast<GridColumn>().Single(c => c.FieldName == field);
+            typeof(GridView).GetMethod("ShowEditor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, null);
+            return Field<BaseEdit>(view, "m_Editor");
         }
 
         private static void Select(ImageComboBoxEdit box, string text)

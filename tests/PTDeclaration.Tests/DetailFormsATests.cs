@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
 using PeldaLin.IEDP.BaseClasses;
 using PeldaLin.IEDP.DataProveder.Service;
 using PeldaLin.IEDP.GlobalInfo;
@@ -268,13 +265,7 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
             using (Form host = new Form())
             {
                 PTBaseGrid grid = GridWithRow(TableName.T05002, true, host, "02");
-                Action<string> press = field =>
-                {
-                    GridView view = grid.grdvPTBase;
-                    view.FocusedColumn = view.Columns.Cast<GridColumn>().Single(c => c.FieldName == field);
-                    typeof(GridView).GetMethod("ShowEditor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, null);
-                    PressButton((Control)typeof(GridView).GetField("m_Editor", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view));
-                };
+                Action<string> press = field => PressButton(DeclarationCoreTests.OpenEditor(grid.grdvPTBase, field));
                 Func<Exception> inner = Drive<FormulaIncomeDetailForm>(f =>
                 {
                     Find<SpinEdit>(f, "sEdtJNgzts").Text = "15";

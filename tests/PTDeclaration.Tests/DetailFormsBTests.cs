@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
 using PeldaLin.IEDP.BaseClasses;
 using PeldaLin.IEDP.DataProveder.Service;
 using PeldaLin.IEDP.GlobalInfo;
@@ -221,11 +218,8 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
         /// <summary>Types a value into a cell of the focused row as the grid's editor posts it; false when refused.</summary>
         private static bool Post(PTBaseGrid grid, string field, object value)
         {
-            GridView view = grid.grdvPTBase;
-            view.FocusedColumn = view.Columns.Cast<GridColumn>().Single(c => c.FieldName == field);
-            typeof(GridView).GetMethod("ShowEditor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, null);
-            Field<BaseEdit>(view, "m_Editor").EditValue = value;
-            return view.PostEditor();
+            DeclarationCoreTests.OpenEditor(grid.grdvPTBase, field).EditValue = value;
+            return grid.grdvPTBase.PostEditor();
         }
 
         [Fact]
