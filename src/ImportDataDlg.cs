@@ -146,7 +146,9 @@ namespace PeldaLin.IEDP.PTDeclaration
                 return;
             }
             Cursor = Cursors.WaitCursor;
+            UpdateProgress.Begin();
             ExcelData data = new ExcelData(txtFile.Text, sheet);
+            UpdateProgress.End();
             Cursor = Cursors.Default;
             if (data.DataSetForGrid != null)
             {
@@ -167,7 +169,9 @@ namespace PeldaLin.IEDP.PTDeclaration
             ShowCheckMessage.importDataDlg = this;
             ShowCheckMessage._iCount = 0;
             ShowCheckMessage.SetCheckStatusToNoCheck();
+            UpdateProgress.Begin();
             ShowCheckMessage.ShowCheckMsg(m_excelData, m_tableSheet);
+            UpdateProgress.End();
             return ShowCheckMessage.checkStatus != ShowCheckMessage.CheckStatus.NoCheck;
         }
 
@@ -214,6 +218,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
             }
             SysInfo.IsImportExcel = true;
+            UpdateProgress.Begin();
             try
             {
                 DataSet ds = m_excelData.GetDataTableForDB(m_tableSheet, skipRows);
@@ -224,10 +229,13 @@ namespace PeldaLin.IEDP.PTDeclaration
                 int count = ds.Tables[0].Rows.Count;
                 if (count == 0)
                 {
+                    UpdateProgress.End();
                     MessageBox.Show(this, "没有可以导入的数据！", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                if (!new ImportExcel(m_grid).ImportExcelTaxData(ds.Tables[0]) || !SaveDetailTables(ds))
+                bool imported = new ImportExcel(m_grid).ImportExcelTaxData(ds.Tables[0]) && SaveDetailTables(ds);
+                UpdateProgress.End();
+                if (!imported)
                 {
                     MessageDialog.Show(1070110);
                     return;
@@ -236,6 +244,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             }
             finally
             {
+                UpdateProgress.End();
                 SysInfo.IsImportExcel = false;
             }
             m_panel.Refresh();

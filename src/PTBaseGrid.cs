@@ -1239,13 +1239,16 @@ namespace PeldaLin.IEDP.PTDeclaration
             if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
                 // Enter posts the value, then moves to the next cell that takes focus when
-                // KeyRight is set, and to the row below otherwise.
+                // KeyRight is set (past a row's last, the first of the next row), and to the row
+                // below otherwise.
                 grdvPTBase.CloseEditor();
                 if (KeyRight)
                 {
+                    int count = grdvPTBase.VisibleColumns.Count, row = grdvPTBase.FocusedRowHandle;
                     int next = grdvPTBase.VisibleColumns.IndexOf(grdvPTBase.FocusedColumn) + 1;
-                    while (next < grdvPTBase.VisibleColumns.Count && !grdvPTBase.VisibleColumns[next].OptionsColumn.AllowFocus) next++;
-                    if (next < grdvPTBase.VisibleColumns.Count) grdvPTBase.FocusedColumn = grdvPTBase.VisibleColumns[next];
+                    while (next < 2 * count && !grdvPTBase.VisibleColumns[next % count].OptionsColumn.AllowFocus) next++;
+                    if (next >= count) grdvPTBase.MoveNext();
+                    if (next < count || grdvPTBase.FocusedRowHandle != row) grdvPTBase.FocusedColumn = grdvPTBase.VisibleColumns[next % count];
                     e.Handled = true;
                 }
                 else

@@ -145,7 +145,7 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
             GridView view = grid.grdvPTBase;
             const BindingFlags inner = BindingFlags.NonPublic | BindingFlags.Instance;
             typeof(GridView).GetMethod("OnHostFocus", inner).Invoke(view, new object[] { HandleOf(grid, nsrid), view.Columns.Cast<GridColumn>().Single(c => c.FieldName == field) });
-            OpenEditor(view, field).EditValue = value;
+            if (value != null) OpenEditor(view, field).EditValue = value;
             return key == Keys.None ? view.PostEditor() : (bool)typeof(GridView).GetMethod("ProcessKey", inner).Invoke(view, new object[] { key });
         }
 
@@ -212,12 +212,16 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
         public void EnterPostsTheCellAndMovesToTheNextCell()
         {
             Clear("T05001");
-            int a = NewTaxpayer("回车");
+            int a = NewTaxpayer("回车"), b = NewTaxpayer("回车");
             new Driver { Answer = DialogResult.No }.On<FrmLoad>(Choose("radEmployee")).Open(TableName.T05001, f =>
             {
                 Assert.True(TypeInto(f.m_grid, a, "F05001008", 8000m, Keys.Return));
                 Assert.Equal(345, Value(RowOf(f.m_grid, a), "F05001026"));
                 Assert.Equal("F05001009", f.m_grid.grdvPTBase.FocusedColumn.FieldName);
+                // the row's last cell goes on to the first of the next row
+                Assert.True(TypeInto(f.m_grid, a, "F05001024", null, Keys.Return));
+                Assert.Equal(HandleOf(f.m_grid, b), f.m_grid.grdvPTBase.FocusedRowHandle);
+                Assert.Equal(f.m_grid.grdvPTBase.VisibleColumns.First(c => c.OptionsColumn.AllowFocus), f.m_grid.grdvPTBase.FocusedColumn);
             });
         }
 

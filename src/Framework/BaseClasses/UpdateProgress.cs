@@ -25,13 +25,14 @@ namespace PeldaLin.IEDP.BaseClasses
                     FormBorderStyle = FormBorderStyle.FixedToolWindow,
                     ControlBox = false,
                     ShowInTaskbar = false,
-                    TopMost = true,
                     StartPosition = FormStartPosition.CenterScreen,
                     ClientSize = new Size(360, 80),
                     Text = "请稍等"
                 };
                 s_Window.Controls.Add(s_Message);
                 s_Window.Show();
+                // Lets the window appear before the caller's work, which handles no messages.
+                Application.DoEvents();
             }
             SetMessage("正在处理，请稍等...");
         }
@@ -45,7 +46,7 @@ namespace PeldaLin.IEDP.BaseClasses
             if (s_Window == null || s_Window.IsDisposed)
                 return;
             s_Message.Text = message;
-            s_Window.Refresh();
+            s_Message.Refresh();
         }
 
         /// <summary>
