@@ -845,6 +845,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 if (checkSJYNSE() == false)
                 {
+                    isFirst = false;
                     return;
                 }
 
@@ -857,6 +858,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     if (txtQNYCJE.Value > 0 && Declaration.IsHaveT05004DataInOtherMonth(Int32.Parse(dr["NSRID"].ToString())))
                     {
                         MessageDialog.Show(1070544);
+                        isFirst = false;
                         return;
                     }
                     else
@@ -1170,6 +1172,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         {
             if (checkSJYNSE() == false)
             {
+                e.Cancel = IsChanged;
                 return;
             }
             if (IsChanged)
