@@ -243,6 +243,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     {
                         IndividualSBMXLog.ErrorMessage(this, strMsg);
                         MessageDialog.Show(1070601, strMsg);
+                        isFirst = false;
                         return;
                     }
                     UpdateTable001();

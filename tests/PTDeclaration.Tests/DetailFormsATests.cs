@@ -624,6 +624,32 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
         }
 
         [Fact]
+        public void NextStoppedByBadDatesStillTakesTheEdits()
+        {
+            using (Form host = new Form())
+            {
+                PTBaseGrid grid = GridWithRow(TableName.T05015, false, host);
+                int handle = grid.grdvPTBase.FocusedRowHandle;
+                grid.Add(new TableInfo(TableName.T05015), NewTaxpayer(false), SysInfo.GetAvailableID());
+                grid.grdvPTBase.FocusedRowHandle = handle;
+                string tax = null;
+                WithMessages(() => OpenFromGrid<AnnuityIncomeDetailForm>(grid, form =>
+                {
+                    Find<SpinEdit>(form, "txtQYNJGZZE").Text = "5000";
+                    Find<DateEdit>(form, "dteStart").Text = "2015-03-05";
+                    Click(form, "btnNext");
+                    Find<DateEdit>(form, "dteStart").Text = "2015-03-01";
+                    Find<SpinEdit>(form, "txtQYNJGZZE").Text = "6000";
+                    tax = Find<Control>(form, "lblSJYNSE").Text;
+                }));
+                Assert.Equal(new[] { "1070502", "1070601" }, m_Shown.ToArray());
+                // 6000 at 20% - 555, worked out again after the refused move.
+                Assert.Equal(645m, decimal.Parse(tax));
+                Assert.Equal(handle, grid.grdvPTBase.FocusedRowHandle);
+            }
+        }
+
+        [Fact]
         public void ClosingWithoutSavingPutsTheRowBack()
         {
             using (Form host = new Form())
