@@ -843,6 +843,19 @@ namespace PeldaLin.IEDP.PTDeclaration
                         MessageDialog.Show(1070623, strErr);
                         // This check runs after UpdateRow, so on failure the row keeps the edited
                         // values and the form stays on it.
+                        isFirst = false;
+                        return;
+                    }
+                    if (!checkSJYNSE())
+                    {
+                        isFirst = false;
+                        return;
+                    }
+                    if (Declaration.GetConrolValue(txtNTYCXBC) > 0 && Declaration.GetConrolValue(txtFTYFS) < 1)
+                    {
+                        MessageDialog.Show(1070625);
+                        txtFTYFS.Focus();
+                        isFirst = false;
                         return;
                     }
                     UpdateTable001();
