@@ -417,12 +417,14 @@ namespace PeldaLin.IEDP.PTDeclaration
             // trigger the edit handlers.
             isFirst = true;
             FoucesRowChanged(false);
+            isFirst = false;
         }
 
         private void btnNext_Click(object sender, EventArgs e)
         {
             isFirst = true;
             FoucesRowChanged(true);
+            isFirst = false;
         }
 
         private void bnCancel_Click(object sender, EventArgs e)
@@ -439,6 +441,12 @@ namespace PeldaLin.IEDP.PTDeclaration
             }
             if (!checkSJYNSE())//检查实际应纳税额非负数
             {
+                return;
+            }
+            if (dteStart.DateTime.Equals(DateTime.MinValue))
+            {
+                MessageDialog.Show(1070546);
+                dteStart.Focus();
                 return;
             }
             // The row is updated before the change check, so control values reach the row even
@@ -571,8 +579,8 @@ namespace PeldaLin.IEDP.PTDeclaration
         }
 
         /// <summary>
-        /// The close is never cancelled here, so the dialog closes even after a declined or failed
-        /// save.
+        /// The close is cancelled only when a confirmed save fails validation, so the dialog still
+        /// closes after a declined or failed save.
         /// </summary>
         private void frmPZCGZMX_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -580,6 +588,18 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 if (MessageDialog.Show(1070502) == DialogResult.Yes)
                 {
+                    if (!checkSJYNSE())
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                    if (dteStart.DateTime.Equals(DateTime.MinValue))
+                    {
+                        MessageDialog.Show(1070546);
+                        dteStart.Focus();
+                        e.Cancel = true;
+                        return;
+                    }
                     UpdateRow();
 
                     UpdateTable001();
