@@ -410,6 +410,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     {
                         IndividualSBMXLog.ErrorMessage(this, errInfo);
                         MessageDialog.Show(1070505, errInfo);
+                        e.Cancel = true;
                         return;
                     }
                     if (m_grid.UpdateData())
@@ -423,6 +424,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     {
                         IndividualSBMXLog.FailMessage(this);
                         MessageDialog.Show(1070513);
+                        e.Cancel = true;
                     }
                 }
                 else
@@ -668,6 +670,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     {
                         IndividualSBMXLog.ErrorMessage(this, errInfo);
                         MessageDialog.Show(1070505, errInfo);
+                        IsFirstLoad = false;
                         return;
                     }
                     if (m_grid.UpdateData())
@@ -683,6 +686,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     {
                         IndividualSBMXLog.FailMessage(this);
                         MessageDialog.Show(1070513);
+                        IsFirstLoad = false;
                         return;
                     }
                 }
