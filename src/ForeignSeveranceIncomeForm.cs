@@ -463,6 +463,8 @@ namespace PeldaLin.IEDP.PTDeclaration
 
                         PeldaLin.IEDP.MsgService.MessageDialog.Show(1070505, messge);
 
+                        e.Cancel = true;
+
                         return;
 
                     }
@@ -486,6 +488,8 @@ namespace PeldaLin.IEDP.PTDeclaration
                         IndividualSBMXLog.FailMessage(this);
 
                         PeldaLin.IEDP.MsgService.MessageDialog.Show(1070513);
+
+                        e.Cancel = true;
 
                     }
 
@@ -569,7 +573,8 @@ namespace PeldaLin.IEDP.PTDeclaration
                 // capped at it: with an end date on the 30th, 31 becomes 30. Setting Text raises
                 // this handler again with the capped value.
                 int monthDays = this.dteEnd.DateTime.Day;
-                if (Double.Parse(txtDYJNGZTS.Text.Trim()) > monthDays)
+                double days;
+                if (Double.TryParse(txtDYJNGZTS.Text.Trim(), out days) && days > monthDays)
                 {
                     this.txtDYJNGZTS.Text = dteEnd.DateTime.Day.ToString();
                 }
@@ -1106,6 +1111,8 @@ namespace PeldaLin.IEDP.PTDeclaration
 
                         PeldaLin.IEDP.MsgService.MessageDialog.Show(1070505, messge);
 
+                        this.IsFirstLoad = false;
+
                         return;
 
                     }
@@ -1133,6 +1140,8 @@ namespace PeldaLin.IEDP.PTDeclaration
                         IndividualSBMXLog.FailMessage(this);
 
                         PeldaLin.IEDP.MsgService.MessageDialog.Show(1070513);
+
+                        this.IsFirstLoad = false;
 
                         return;
 
