@@ -853,8 +853,8 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 MessageBox.Show("尚未为任何员工选择适用公式!", "提示",
                                 MessageBoxButtons.OK, MessageBoxIcon.Information);
-                // This return leaves isSuccessSave unchanged. A save started from FormClosing then
-                // closes or stays open according to the previous value.
+                // Nothing is saved, so a save started from FormClosing keeps the form open.
+                isSuccessSave = false;
                 return;
             }
             else if (i0 > 0)
@@ -1466,10 +1466,9 @@ namespace PeldaLin.IEDP.PTDeclaration
             try
             {
                 int i = m_grid.grdvPTBase.FocusedRowHandle;
-                // The focused row handle is used as an index into the DataTable. This matches the
-                // intended row only while the view shows rows in table order, with no sorting or
-                // filtering.
-                DataRow dr = m_grid.GridDataSet.Tables[0].Rows[i];
+                // The focused row handle is mapped to its data row through the view, so sorting or
+                // filtering does not change which row is taken.
+                DataRow dr = m_grid.grdvPTBase.GetDataRow(i);
                 // A row added in this session and never saved only needs to leave the local table.
                 // No delete call goes to the grid or to related tables.
                 if (dr.RowState == DataRowState.Added)
@@ -1487,10 +1486,8 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
                 m_grid.Delete(dr);
                 dr.Delete();
-                // dr.Delete() followed by AcceptChanges drops the row from the table for good.
-                // AcceptChanges covers the whole data set, so any other unsaved edits in the grid
-                // also stop counting as changes, and the close and save checks no longer see them.
-                m_grid.GridDataSet.AcceptChanges();
+                // m_grid.Delete has already taken the row out of the table, so nothing is accepted
+                // here and other unsaved edits in the grid still count as changes.
                 //如果数据源的数据被删完了
                 if (m_grid.GridDataSet.Tables[0].Rows.Count == 0)
                 {
@@ -1568,6 +1565,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 if (m_grid.IsHaveError)
                 {
                     MessageDialog.Show(1070107);
+                    isSuccessSave = false;
                     return;
                 }
                 //如果数据没有发生修改，则直接返回
@@ -1603,7 +1601,11 @@ namespace PeldaLin.IEDP.PTDeclaration
                         break;
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                isSuccessSave = false;
+            }
             finally { this.Cursor = Cursors.Default; }
         }
 

@@ -325,8 +325,13 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
                     Sql("insert into IEDP_WJRYMSMXB (CID) values (@p0)", cid);
                 }
                 f.m_grid.grdvPTBase.FocusedRowHandle = HandleOf(f.m_grid, a);
+                RowOf(f.m_grid, b)["F05002903"] = 100.0;
                 Bar(f, "btnItemDelete");
                 Assert.Null(RowOf(f.m_grid, a));
+                // The other row's unsaved edit still counts as a change; it is dropped so that
+                // closing asks nothing.
+                Assert.Equal(DataRowState.Modified, RowOf(f.m_grid, b).RowState);
+                RowOf(f.m_grid, b).RejectChanges();
             });
             Assert.Equal("1070103", d.Shown.Last());
             Assert.Empty(Saved("T05002", "NSRID=@p0", a).Rows);
