@@ -48,12 +48,11 @@ namespace PeldaLin.IEDP.PTDeclaration
             else
             {
                 panel1.Visible = false;
-                // cmbHistoryMonth is still empty here, so SetRadioEnableState always disables the
-                // history choice first. SetCmbHishtoryItems runs after it and re-enables history
-                // when periods exist.
+                // SetCmbHishtoryItems fills cmbHistoryMonth first, so SetRadioEnableState sees the
+                // periods and its table rules have the last word on the history choice.
                 SetDefaultRadioValue();
-                SetRadioEnableState();
                 SetCmbHishtoryItems();//初始化历史”申报月份下拉列表
+                SetRadioEnableState();
             }
         }
 
@@ -438,7 +437,12 @@ namespace PeldaLin.IEDP.PTDeclaration
             // Earlier years offer all 12 months. The declaration year offers only the months
             // before the declaration month. Later years are rejected with a message and the list
             // is left unchanged.
-            if (int.Parse(txtYear.Text) < int.Parse(PeldaLin.IEDP.GlobalInfo.SysInfo.GSSKSSYear))
+            int year;
+            if (!int.TryParse(txtYear.Text, out year))
+            {
+                return;
+            }
+            if (year < int.Parse(PeldaLin.IEDP.GlobalInfo.SysInfo.GSSKSSYear))
             {
                 cmbMonth.Items.Clear();
                 cmbMonth.Items.Add(@"请选择");//增加"请先选择"项
@@ -455,7 +459,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 // writes it again from txtYear.
                 PeldaLin.IEDP.GlobalInfo.SysInfo.CompensateYear = txtYear.Text.Trim();
             }
-            else if (int.Parse(txtYear.Text) == int.Parse(PeldaLin.IEDP.GlobalInfo.SysInfo.GSSKSSYear))
+            else if (year == int.Parse(PeldaLin.IEDP.GlobalInfo.SysInfo.GSSKSSYear))
             {
                 SetCmbBFGZMonthItems();
             }
