@@ -275,7 +275,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         /// <returns></returns>
         public static System.Data.DataSet GetQNYCXJJEInT05004(string year,string month)
         {
-            string sql = "select F05004003,F05004004,sum(F05004020) as sumF05004020 from T05004 where cYear='" + SqlValue(year) + "' and cPeriod<>'" + SqlValue(month)
+            string sql = "select F05004003,F05004004,sum(F05004020) as sumF05004020 from T05004 where YXBZ='Y' and cYear='" + SqlValue(year) + "' and cPeriod<>'" + SqlValue(month)
                 + "' group by F05004003,F05004004";
             DataSet ds = Query(sql);
             ds.Tables[0].TableName = "T05004QNYCXJJE";
