@@ -241,15 +241,16 @@ namespace PeldaLin.IEDP.PTDeclaration
                 UpdateProgress.SetMessage("正在导入并计算第" + Convert.ToString(iIndex + 1) + "/" + dtExcel.Rows.Count + "条数据，请稍等...");
 
                 ImportOrUpdateRow(tableInfo, drExcel, dtMain, htMain, htGrid, cids[iIndex]);
+                int rowIndex = htGrid[drExcel["NSRID"].ToString()] == null ? m_grid.GridDataSet.Tables[0].Rows.Count - 1 : int.Parse(htGrid[drExcel["NSRID"].ToString()].ToString());
 
                 if (tableInfo.TableName == TableName.T05015)
                 {
-                    // Runs on the last grid row before the auto-calculation, so TableAutoCalculate
+                    // Runs on the imported row before the auto-calculation, so TableAutoCalculate
                     // sees the new F05015200.
-                    Calculate50015YNSSDE(tableInfo);
+                    Calculate50015YNSSDE(tableInfo, rowIndex);
                 }
-                m_grid.InitTZExpressEngine(m_grid.GridDataSet.Tables[0].Rows.Count - 1);
-                m_grid.TableAutoCalculate(m_grid.GridDataSet.Tables[0].Rows.Count - 1, tableInfo.ColNameAotu);
+                m_grid.InitTZExpressEngine(rowIndex);
+                m_grid.TableAutoCalculate(rowIndex, tableInfo.ColNameAotu);
 
                 iIndex++;
             }
@@ -278,9 +279,10 @@ namespace PeldaLin.IEDP.PTDeclaration
                 UpdateProgress.SetMessage("正在导入并计算第" + Convert.ToString(iIndex + 1) + "/" + dtExcel.Rows.Count + "条数据，请稍等...");
 
                 ImportOrUpdateRow(tableInfo, drExcel, dtMain, htMain, htGrid, cids[iIndex]);
+                int rowIndex = htGrid[drExcel["NSRID"].ToString()] == null ? m_grid.GridDataSet.Tables[0].Rows.Count - 1 : int.Parse(htGrid[drExcel["NSRID"].ToString()].ToString());
 
-                m_grid.InitTZExpressEngine(m_grid.GridDataSet.Tables[0].Rows.Count - 1);
-                m_grid.TableAutoCalculate(m_grid.GridDataSet.Tables[0].Rows.Count - 1, tableInfo.ColNameAotu);
+                m_grid.InitTZExpressEngine(rowIndex);
+                m_grid.TableAutoCalculate(rowIndex, tableInfo.ColNameAotu);
 
                 iIndex++;
             }
@@ -342,10 +344,10 @@ namespace PeldaLin.IEDP.PTDeclaration
         /// 计算应纳税所得额
         /// </summary>
         /// <param name="tableInfo"></param>
-        private void Calculate50015YNSSDE(TableInfo tableInfo)
+        private void Calculate50015YNSSDE(TableInfo tableInfo, int rowIndex)
         {
             DateTime startDate = Declaration.StartDate(tableInfo);
-            DataRow dr = m_grid.GridDataSet.Tables[0].Rows[m_grid.GridDataSet.Tables[0].Rows.Count - 1];
+            DataRow dr = m_grid.GridDataSet.Tables[0].Rows[rowIndex];
 
             // For this start year the taxable income is copied unchanged, and F05015950 is
             // ignored.
@@ -406,9 +408,8 @@ namespace PeldaLin.IEDP.PTDeclaration
 
         private double ConvertColumnTodouble(object dcolumn)
         {
-            // DBNull.Value is not null, so an empty cell reaches double.Parse("") and throws
-            // FormatException.
-            if (dcolumn == null)
+            // DBNull.Value is not null, so it is checked separately and treated as 0.
+            if (dcolumn == null || dcolumn == DBNull.Value)
             {
                 return 0;
             }
