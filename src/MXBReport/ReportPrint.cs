@@ -108,7 +108,7 @@ namespace PeldaLin.IEDP.PTDeclaration.MXBReport
                             // decimals.
                             xrs.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
                             xrs.Func = DevExpress.XtraReports.UI.SummaryFunc.Sum;
-                            ((DevExpress.XtraReports.UI.XRTableCell)ctrl).Summary = xrs;
+                            ((DevExpress.XtraReports.UI.XRLabel)ctrl).Summary = xrs;
                         }
 
                     }
