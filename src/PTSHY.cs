@@ -42,9 +42,9 @@ namespace PeldaLin.IEDP.PTDeclaration
             }
             TableInfo ti1 = new TableInfo(TableName.T05001);
             string strSql = "select count(*) from T05001 where cYear='" + tempCyear;
-            // The ID values are escaped, but this count has no cTaxRegCode filter, so rows from
-            // every taxpayer are counted.
-            strSql += "' and YXBZ='Y' and  ZJLX_DM='" + EscapeSqlValue(idTypeCode) + "' and " + ti1.ColNameIDCode + "='" + EscapeSqlValue(id) + "'";
+            // The ID values are escaped, and only rows of the current taxpayer (cTaxRegCode) are
+            // counted.
+            strSql += "' and YXBZ='Y' and cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "' and  ZJLX_DM='" + EscapeSqlValue(idTypeCode) + "' and " + ti1.ColNameIDCode + "='" + EscapeSqlValue(id) + "'";
             DataProviderService ds = Singleton<DataProviderService>.Instance;
             string datarowcount = ds.GetScalar(strSql).ToString();
             // count(*) always yields a number; a null scalar would throw at ToString before this
@@ -83,7 +83,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             }
             TableInfo ti1 = new TableInfo(TableName.T05001);
             string strSql = "select count(*) from T05001 where cYear='" + tempCyear;
-            strSql += "' and YXBZ='Y' and  ZJLX_DM='" + EscapeSqlValue(idTypeCode) + "' and " + ti1.ColNameIDCode + "='" + EscapeSqlValue(id) + "'";
+            strSql += "' and YXBZ='Y' and cTaxRegCode='" + SysInfo.CurrentNSRDZDAH + "' and  ZJLX_DM='" + EscapeSqlValue(idTypeCode) + "' and " + ti1.ColNameIDCode + "='" + EscapeSqlValue(id) + "'";
             DataProviderService ds = Singleton<DataProviderService>.Instance;
             string datarowcount = ds.GetScalar(strSql).ToString();
             if (datarowcount == "0")
