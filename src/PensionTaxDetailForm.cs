@@ -972,6 +972,8 @@ namespace PeldaLin.IEDP.PTDeclaration
 
             // Any text other than "按期领取" counts as lump-sum, including an empty value, so an unset
             // method shows index 0.
+            bool wasFirst = isFirst;
+            isFirst = true;
             if (getLQFS_DM(dr["F05018090"].ToString()) != "1")
             {
                 // The month set in either branch is always replaced below, by F05018100 or by "1".
@@ -1004,6 +1006,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 cmbFTYF.Text = "1";
             }
+            isFirst = wasFirst;
 
             if (dr["F05018150"].ToString() != "")
             {
@@ -1222,6 +1225,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     {
                         IndividualSBMXLog.ErrorMessage(this, pro);
                         MessageDialog.Show(1070601, pro);
+                        isFirst = false;
                         return;
                     }
                     UpdateTable001();
@@ -1509,8 +1513,11 @@ namespace PeldaLin.IEDP.PTDeclaration
         {
             if (!isFirst)
             {
-                // double.Parse throws when the text is empty. A negative value returns before dr
-                // is touched.
+                // An empty or negative value returns before dr is touched.
+                if (string.IsNullOrEmpty(textSRE.Text.Trim()))
+                {
+                    return;
+                }
                 if (double.Parse(textSRE.Text) < 0)
                 {
                     MessageBox.Show("收入额不能小于0，请重新输入！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
