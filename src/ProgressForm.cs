@@ -38,12 +38,20 @@ namespace PeldaLin.IEDP.PTDeclaration
 
         public static void CloseProgress()
         {
-            if (m_pc != null)
+            ProgressForm pc = m_pc;
+            if (pc != null)
             {
-                // Clearing Tag first lets ProgressForm_Closing allow the close; with Tag still
-                // true the close is cancelled and the window stays up.
-                m_pc.Tag = false;
-                m_pc.Close();
+                if (pc.InvokeRequired)
+                {
+                    pc.ExitThread = true;
+                }
+                else
+                {
+                    // Clearing Tag first lets ProgressForm_Closing allow the close; with Tag still
+                    // true the close is cancelled and the window stays up.
+                    pc.Tag = false;
+                    pc.Close();
+                }
                 // Resetting to null lets the next ShowProgress create a fresh window instead of
                 // returning early.
                 m_pc = null;
@@ -68,40 +76,41 @@ namespace PeldaLin.IEDP.PTDeclaration
         public static void ProgressThread(object o)
         {
             ThreadParams params2 = (ThreadParams) o;
-            m_pc = new ProgressForm();
-            m_pc.Show();
-            m_pc.BringToFront();
-            m_pc.Title = params2.Title;
-            m_pc.ShowTitle = params2.ShowTitle;
-            while ((m_pc != null) && !m_pc.ExitThread)
+            ProgressForm pc = new ProgressForm();
+            m_pc = pc;
+            pc.Show();
+            pc.BringToFront();
+            pc.Title = params2.Title;
+            pc.ShowTitle = params2.ShowTitle;
+            while ((m_pc == pc) && !pc.ExitThread)
             {
                 if (m_pc == null)
                 {
-                    return;
+                    break;
                 }
                 // Reaching 100 ends the loop by returning, so the dispose step below is not
                 // reached on that path.
-                if (m_pc.progbar.Position == 100)
+                if (pc.progbar.Position == 100)
                 {
                     return;
                 }
                 // The bar shows ProgressValue, not a value passed in; callers on this path update
                 // ProgressValue rather than calling SetValue.
-                m_pc.progbar.Position = m_pc.ProgressValue;
-                if (m_pc.ShowTitle)
+                pc.progbar.Position = pc.ProgressValue;
+                if (pc.ShowTitle)
                 {
-                    m_pc.LabTitle.Text = m_pc.Title;
+                    pc.LabTitle.Text = pc.Title;
                 }
                 if (m_pc == null)
                 {
-                    return;
+                    break;
                 }
-                m_pc.Update();
+                pc.Update();
                 Thread.Sleep(300);
             }
-            if (m_pc != null)
+            pc.Dispose();
+            if (m_pc == pc)
             {
-                m_pc.Dispose();
                 m_pc = null;
             }
         }
