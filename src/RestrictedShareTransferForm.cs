@@ -152,7 +152,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 // The rate is stored as a decimal and shown as text. UpdateRow turns it back with
                 // SLConvertStrToDecimal.
-                this.lblSL.Text = Declaration.SLConvertDecimalToStr(Convert.ToDecimal(dr["F05017180"]));
+                this.lblSL.Text = dr["F05017180"] == DBNull.Value ? string.Empty : Declaration.SLConvertDecimalToStr(Convert.ToDecimal(dr["F05017180"]));
             }
             if (dr["F05017190"] != null)//应纳税额	F05017190	
             {
@@ -176,7 +176,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 this.lblSJYNSE.Text = dr["F05017908"].ToString();
                 // Only the label is zeroed, e.g. 8.50 against a threshold of 10 shows 0. UpdateRow
                 // then writes that "0" into F05017908.
-                if(Double.Parse(dr["F05017908"].ToString()) < CarShipTaxCfg.GetZdbzValue())//低于定税标准应纳税额改为0
+                if(dr["F05017908"] != DBNull.Value && Double.Parse(dr["F05017908"].ToString()) < CarShipTaxCfg.GetZdbzValue())//低于定税标准应纳税额改为0
                 {
                     this.lblSJYNSE.Text = "0";
                 }
@@ -262,7 +262,8 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 // Values over nine digits are rejected before they reach the row, so the row keeps
                 // its previous share count.
-                if (int.Parse(txtZRGS.EditValue.ToString()) > 999999999)
+                long zrgs;
+                if (!long.TryParse(Convert.ToString(txtZRGS.EditValue), out zrgs) || zrgs > 999999999)
                 {
                     MessageBox.Show("您输入的值超出范围!");
                     return;
@@ -392,8 +393,8 @@ namespace PeldaLin.IEDP.PTDeclaration
             // even when nothing gets saved.
             UpdateRow();
 
-            // Added rows are saved even without edits. Edits to the account, code and name boxes
-            // do not set isChanged, so on their own they lead to the not-modified message.
+            // Added rows are saved even without edits. UpdateRow sets isChanged when the dates or
+            // the account, code and name boxes differ from the row.
             if (this.isChanged || this.m_grid.GridDataSet.Tables[0].Rows[this.m_RowHandle].RowState == DataRowState.Added)
             {
                 strMessage = Declaration.ValidateDate(dteStart.DateTime, dteEnd.DateTime);
@@ -420,25 +421,30 @@ namespace PeldaLin.IEDP.PTDeclaration
             dr["Operator"] = SysInfo.CurrentOperator;
             // Each field is assigned only when its text differs, so unchanged columns are left
             // alone.
-            if (DateTime.Parse(dr["F05017050"].ToString()) != DateTime.Parse(this.dteStart.Text))//所得起始日期
+            if (dr["F05017050"] == DBNull.Value || DateTime.Parse(dr["F05017050"].ToString()) != DateTime.Parse(this.dteStart.Text))//所得起始日期
             {
                 dr["F05017050"] = DateTime.Parse(this.dteStart.Text);
+                this.isChanged = true;
             }
-            if (DateTime.Parse(dr["F05017060"].ToString()) != DateTime.Parse(this.dteEnd.Text))///所得终止日期
+            if (dr["F05017060"] == DBNull.Value || DateTime.Parse(dr["F05017060"].ToString()) != DateTime.Parse(this.dteEnd.Text))///所得终止日期
             {
                 dr["F05017060"] = DateTime.Parse(this.dteEnd.Text);
+                this.isChanged = true;
             }
             if (dr["F05017080"].ToString() != this.txtBoxAccount.Text)
             {
                 dr["F05017080"] = this.txtBoxAccount.Text;//证券账户号F05017080 ,
+                this.isChanged = true;
             }
             if (dr["F05017090"].ToString() != this.txtBoxShareCode.Text)
             {
                 dr["F05017090"] = this.txtBoxShareCode.Text;//股票代码F05017090 ,
+                this.isChanged = true;
             }
             if (dr["F05017100"].ToString() != this.txtBoxShareName.Text)
             {
                 dr["F05017100"] = this.txtBoxShareName.Text;//股票名称F05017100 ,
+                this.isChanged = true;
             }
             //限售股信息
             //计算依据
@@ -532,12 +538,18 @@ namespace PeldaLin.IEDP.PTDeclaration
                 // When the check fails, the dialog stays on the current row.
                 if (!CheckSJYNSE())
                 {
+                    isFirst = false;
                     return;
                 }
                 if (MessageDialog.Show(1070502) == DialogResult.Yes)
                 {
                     UpdateRow();
                     UpdateTable017();
+                    if (this.isChanged)
+                    {
+                        isFirst = false;
+                        return;
+                    }
                 }
                 else
                 {
