@@ -297,6 +297,18 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 if (MessageDialog.Show(1070611) == DialogResult.Yes)
                 {
+                    if (!checkSJYNSE())
+                    {
+                        isFirst = false;
+                        return;
+                    }
+                    if (txtSJGZNX.Value == 0 && txtYFGZ.Value > 0)
+                    {
+                        MessageDialog.Show(1070616);
+                        isFirst = false;
+                        txtSJGZNX.Focus();
+                        return;
+                    }
                     UpdateRow();
                     // Dates are checked only after UpdateRow has written the edits into dr. If the
                     // check fails, the method returns before moving, so the edited values stay in
@@ -307,6 +319,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     {
                         IndividualSBMXLog.ErrorMessage(this, temp);
                         MessageDialog.Show(1070614, temp);
+                        isFirst = false;
                         return;
                     }
                     UpdateTable001();
