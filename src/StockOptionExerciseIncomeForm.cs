@@ -759,6 +759,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     {
                         IndividualSBMXLog.ErrorMessage(this, dateValidate);
                         MessageDialog.Show(1070505, dateValidate);
+                        isFirst = false;
                         return;
                     }
                     // The row is written before the month check, so a return below leaves the
@@ -768,6 +769,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     {
                         MessageDialog.Show(1070634);
                         cbmMonths.Focus();
+                        isFirst = false;
                         return;
                     }
                     UpdateTable001();
@@ -1015,8 +1017,8 @@ namespace PeldaLin.IEDP.PTDeclaration
         }
 
         /// <summary>
-        /// Closing is cancelled only when the month is missing. A failed save still lets the form
-        /// close.
+        /// Closing is cancelled when the tax, date or month check fails. A failed save still lets
+        /// the form close.
         /// </summary>
         private void frmPWZSMXB_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -1024,6 +1026,19 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 if (MessageDialog.Show(1070502) == System.Windows.Forms.DialogResult.Yes)
                 {
+                    if (!checkSJYNSE())
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                    string dateValidate = Declaration.ValidateDate(dteStart.DateTime, dteEnd.DateTime);
+                    if (dateValidate != "")
+                    {
+                        IndividualSBMXLog.ErrorMessage(this, dateValidate);
+                        MessageDialog.Show(1070505, dateValidate);
+                        e.Cancel = true;
+                        return;
+                    }
                     UpdateRow();
                     if (Declaration.GetConrolValue(txtXQSR) > 0 && string.IsNullOrEmpty(cbmMonths.Text))
                     {
