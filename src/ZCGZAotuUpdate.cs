@@ -130,9 +130,9 @@ namespace PeldaLin.IEDP.PTDeclaration
                 for (int i = 0; i < dsSource.Tables[0].Rows.Count; i++)
                 {
                     DataRow dr = dsSource.Tables[0].Rows[i];
-                    // Unlike the T05007 path, added rows are handled too; a deleted row would
-                    // throw here when its values are read.
-                    if (dr.RowState != DataRowState.Unchanged)
+                    // Unlike the T05007 path, added rows are handled too; deleted rows are
+                    // skipped because their values cannot be read.
+                    if (dr.RowState != DataRowState.Unchanged && dr.RowState != DataRowState.Deleted)
                     {
                         for (int y = 0; y < grid_Auto.GridDataSet.Tables[0].Rows.Count; y++)
                         {
