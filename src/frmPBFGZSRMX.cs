@@ -276,6 +276,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 {
                     IndividualSBMXLog.ErrorMessage(this, mes);
                     MessageDialog.Show(1070505, new object[] { mes });
+                    isFirst = false;
                     return;
                 }
                 //提示用户是否保存原有记录
@@ -320,8 +321,8 @@ namespace PeldaLin.IEDP.PTDeclaration
             dr["ModifiedTime"] = System.DateTime.Now;
             dr["Operator"] = SysInfo.CurrentOperator;
 
-            if (System.DateTime.Parse(dr["F05012006"].ToString()) != System.DateTime.Parse(this.dteStart.Text)) dr["F05012006"] = System.DateTime.Parse(this.dteStart.Text);
-            if (System.DateTime.Parse(dr["F05012007"].ToString()) != System.DateTime.Parse(this.dteEnd.Text)) dr["F05012007"] = System.DateTime.Parse(dteEnd.Text);
+            if (dr["F05012006"].ToString().Length == 0 || System.DateTime.Parse(dr["F05012006"].ToString()) != System.DateTime.Parse(this.dteStart.Text)) dr["F05012006"] = System.DateTime.Parse(this.dteStart.Text);
+            if (dr["F05012007"].ToString().Length == 0 || System.DateTime.Parse(dr["F05012007"].ToString()) != System.DateTime.Parse(this.dteEnd.Text)) dr["F05012007"] = System.DateTime.Parse(dteEnd.Text);
             if (dr["F05012902"].ToString() != this.txtSSYFBFE.Text)
             {
                 dr["F05012902"] = this.txtSSYFBFE.Text;
@@ -688,8 +689,8 @@ namespace PeldaLin.IEDP.PTDeclaration
         {
             if (!isFirst)
             {
-                dr["F05012905"] = this.txtDYBZSSD.Text;
-                this.m_grid.TableAutoCalculate(this.m_RowHandle, "F05012905");
+                dr["F05012907"] = this.txtDYBZSSD.Text;
+                this.m_grid.TableAutoCalculate(this.m_RowHandle, "F05012907");
                 setCalculateData();
                 IsChanged = true;
             }
