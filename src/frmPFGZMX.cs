@@ -347,6 +347,10 @@ namespace PeldaLin.IEDP.PTDeclaration
                             {
                                 row["F05003027"] = this.txtMSSR.Text;
                             }
+                            if (this.txtXSFY.Text != "0")
+                            {
+                                row["F05003028"] = this.txtXSFY.Text;
+                            }
                             // Unlike the fields above, these three columns are written even when
                             // they are zero.
                             row["F05003025"] = Declaration.GetConrolValue(this.txtYKSE);
@@ -471,6 +475,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     if (data != "")
                     {
                         MessageDialog.Show(1070505, new object[] { data });
+                        this.isFirst = false;
                         return;
                     }
                     // Answering No discards the edits, and the move still happens.
@@ -478,6 +483,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     {
                         if (!this.ValidGrczfw())
                         {
+                            this.isFirst = false;
                             return;
                         }
                         this.upDataSet(this.rowHandle);
@@ -509,12 +515,14 @@ namespace PeldaLin.IEDP.PTDeclaration
                     if (data != "")
                     {
                         MessageDialog.Show(1070505, new object[] { data });
+                        this.isFirst = false;
                         return;
                     }
                     if (MessageDialog.Show(1070502, new object[0]) == DialogResult.Yes)
                     {
                         if (!this.ValidGrczfw())
                         {
+                            this.isFirst = false;
                             return;
                         }
                         this.upDataSet(this.rowHandle);
@@ -949,7 +957,10 @@ namespace PeldaLin.IEDP.PTDeclaration
                     {
                         e.Cancel = true;
                     }
-                    this.upDataSet(this.rowHandle);
+                    else
+                    {
+                        this.upDataSet(this.rowHandle);
+                    }
                 }
             }
         }
@@ -2085,7 +2096,7 @@ namespace PeldaLin.IEDP.PTDeclaration
         {
             if (!this.isFirst)
             {
-                if (double.Parse(this.sEdtSJNSE.Text) < 0.0)
+                if ((this.sEdtSJNSE.Text != "") && (double.Parse(this.sEdtSJNSE.Text) < 0.0))
                 {
                     this.sEdtSJNSE.Text = "0";
                 }
@@ -2093,6 +2104,10 @@ namespace PeldaLin.IEDP.PTDeclaration
                 {
                     MessageDialog.Show(1070501, new object[0]);
                     this.sEdtJMSE.Text = "0";
+                }
+                if (this.icbIndex != -1)
+                {
+                    this.CaculateSJYNSE();
                 }
                 this.bHasChange = true;
             }
@@ -2356,8 +2371,12 @@ namespace PeldaLin.IEDP.PTDeclaration
             for (int i = 0; i < this.m_grid.GridDataSet.Tables[0].Rows.Count; i++)
             {
                 DataRow row = this.m_grid.GridDataSet.Tables[0].Rows[i];
+                if (i == this.rowHandle)
+                {
+                    continue;
+                }
                 // A duplicate means the same ID type, ID number, item name and sub-type name as
-                // any row already in the table.
+                // any other row already in the table.
                 if (((this.cmbItem.Text.Trim() != "其他所得") && (this.cmbitemMx.Value.ToString() == "0802")) && ((this.txtIDType.Text == row[columnName].ToString()) && (this.txtID.Text == row[str2].ToString())) && ((this.cmbItem.Text == row[str3].ToString()) && (this.cmbitemMx.Text == row[str4].ToString())))
                 {
                     MessageDialog.Show(1070525, new object[0]);

@@ -302,6 +302,22 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
         }
 
         [Fact]
+        public void NonWageRentalRowIsSavedAgainAfterAnEdit()
+        {
+            PTBaseGrid grid = OpenWithRow(TableName.T05003, NewTaxer());
+            Action<Form> rental = f =>
+            {
+                Field<ImageComboBoxEdit>(f, "cmbItem").Value = "0800";
+                Field<ImageComboBoxEdit>(f, "cmbitemMx").Value = "0802";
+            };
+            DoubleClick(grid, rental, Type("sEdtWage", "3000"), Click("bnOK"));
+            DoubleClick(grid, Type("sEdtWage", "5000"), Click("bnOK"));
+            // The row is no duplicate of itself: the second save goes through too.
+            Assert.Equal(new[] { "保存成功！", "保存成功！" }, m_Shown);
+            Assert.Equal(5000.0, SavedValue(grid, "T05003", "F05003012"));
+        }
+
+        [Fact]
         public void NonWageDonationIsCappedAtThirtyPercentOfTheTaxableIncome()
         {
             PTBaseGrid grid = OpenWithRow(TableName.T05003, NewTaxer());
