@@ -177,9 +177,15 @@ namespace PeldaLin.IEDP.PTDeclaration
                         txtMonth.Focus();
                         // Returning here skips the move, so the user stays on the record that
                         // failed the check.
+                        isFirst = false;
                         return;
                     }
                     UpdateTable001();
+                    if (IsChanged)
+                    {
+                        isFirst = false;
+                        return;
+                    }
                 }
                 else
                 {
