@@ -242,6 +242,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 {
                     if (!checkSJYNSE())
                     {
+                        e.Cancel = true;
                         return;
                     }
                     UpdateRow();
@@ -504,6 +505,11 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 if (MessageDialog.Show(1070611) == DialogResult.Yes)
                 {
+                    if (!checkSJYNSE())
+                    {
+                        isFirst = false;
+                        return;
+                    }
                     UpdateRow();
                     UpdateTable001();
                 }
