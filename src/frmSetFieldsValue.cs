@@ -869,10 +869,10 @@ namespace PeldaLin.IEDP.PTDeclaration
                 {
 
                     int curRH = this.m_grid.grdvPTBase.FocusedRowHandle;
-                    // Handles are taken as 0 to Rows.Count-1 of the first table. Each row is
+                    // Handles are taken as 0 to RowCount-1 of the grid view. Each row is
                     // focused while it is written, and the original focus is restored afterwards.
                     // Totals are recalculated once for the whole column after the loop.
-                    for (int i = 0; i < this.m_grid.GridDataSet.Tables[0].Rows.Count; i++)
+                    for (int i = 0; i < this.m_grid.grdvPTBase.RowCount; i++)
                     {
                         this.m_grid.grdvPTBase.FocusedRowHandle = i;
                         BeginReplace(i, strColum, this.ibmSymyol.Text);
