@@ -242,6 +242,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                         IndividualSBMXLog.ErrorMessage(this, message);
                         MessageDialog.Show(1070505, message);
                         // A date error stops here, so the row is neither saved nor left.
+                        isFirst = false;
                         return;
                     }
                     UpdateRow();

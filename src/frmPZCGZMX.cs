@@ -272,6 +272,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                         // the unsaved edits stay on screen.
                         if(!checkSJYNSE())
                         {
+                            isFirst = false;
                             return;
                         }
                         // Only "Yes" saves. Any other answer restores the row from the backup.
@@ -556,7 +557,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 {
                     // isFirst stops the EditValueChanged handlers from writing the next row's
                     // values back while InitShowData fills the controls. InitShowData clears it
-                    // again. If FoucesRowChanged returns early, isFirst stays true.
+                    // again, and so does FoucesRowChanged when it returns early.
                     isFirst = true;
                     FoucesRowChanged(false);
                 }
