@@ -16,7 +16,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 namespace PeldaLin.IEDP.PTDeclaration.Tests
 {
     /// <summary>
-    /// Excel export, template and import of the income tax tables (jobs 8 and 9), in the tax
+    /// Excel export, template and import of the income tax tables, in the tax
     /// period of the default settings (2015-03, agent 1).
     /// </summary>
     public class ExcelImportTests
