@@ -75,13 +75,13 @@ namespace PeldaLin.IEDP.PTDeclaration
         /// </summary>
         public static void ProgressThread(object o)
         {
-            ThreadParams params2 = (ThreadParams) o;
+            ThreadParams threadParams = (ThreadParams) o;
             ProgressForm pc = new ProgressForm();
             m_pc = pc;
             pc.Show();
             pc.BringToFront();
-            pc.Title = params2.Title;
-            pc.ShowTitle = params2.ShowTitle;
+            pc.Title = threadParams.Title;
+            pc.ShowTitle = threadParams.ShowTitle;
             while ((m_pc == pc) && !pc.ExitThread)
             {
                 if (m_pc == null)
@@ -167,18 +167,12 @@ namespace PeldaLin.IEDP.PTDeclaration
         {
             if (m_pc == null)
             {
-                object obj2;
                 // Only the creation is locked; the null check above is outside the lock and the
                 // setup below runs unlocked.
-                Monitor.Enter(obj2 = thisLock);
-                try
+                lock (thisLock)
                 {
                     m_pc = new ProgressForm();
                     m_pc.Tag = true;
-                }
-                finally
-                {
-                    Monitor.Exit(obj2);
                 }
                 m_pc.Show();
                 m_pc.BringToFront();
@@ -371,20 +365,20 @@ namespace PeldaLin.IEDP.PTDeclaration
             public static Thread CreateThread(Start s, object arg1)
             {
                 Argument argument = new Argument {
-                    obj1 = arg1,
-                    s1 = s
+                    arg = arg1,
+                    start = s
                 };
                 return new Thread(new ThreadStart(argument.parse));
             }
 
             private class Argument
             {
-                public object obj1;
-                public ParamsThread.Start s1;
+                public object arg;
+                public ParamsThread.Start start;
 
                 public void parse()
                 {
-                    this.s1(this.obj1);
+                    this.start(this.arg);
                 }
             }
 
