@@ -2024,8 +2024,8 @@ namespace PeldaLin.IEDP.PTDeclaration
             string filetozipPath = Path.Combine(SysInfo.GetCurrentDir, "filetozip.xls");
             try
             {
-                string aa = ExpCCInfoDataToExcel(templatePath, filetozipPath, false);
-                if (aa.Length != 0) throw new IOException(aa);
+                string exportErrorInfo = ExpCCInfoDataToExcel(templatePath, filetozipPath, false);
+                if (exportErrorInfo.Length != 0) throw new IOException(exportErrorInfo);
                 var zipName = Path.Combine(SysInfo.GetCurrentDir, "destzip.zip");
                 using (ZipOutputStream s = new ZipOutputStream(File.Open(zipName, FileMode.Create)))
                 {
