@@ -232,12 +232,12 @@ namespace PeldaLin.IEDP.PTDeclaration
                 // position 0, leaves both cells untouched.
                 if ((index = strReturn.IndexOf(",")) > 0)
                 {
-                    String aa = strReturn.Substring(0, index);
+                    String first = strReturn.Substring(0, index);
 
-                    String bb = strReturn.Substring(index + 1, strReturn.Length - index - 1);
+                    String second = strReturn.Substring(index + 1, strReturn.Length - index - 1);
 
-                    g = double.Parse(aa);
-                    j = double.Parse(bb);
+                    g = double.Parse(first);
+                    j = double.Parse(second);
                     grdvPTBase.SetRowCellValue(grdvPTBase.FocusedRowHandle, "F05002090", g);
                     grdvPTBase.SetRowCellValue(grdvPTBase.FocusedRowHandle, "F05002200", j);
                 }
@@ -2617,10 +2617,10 @@ namespace PeldaLin.IEDP.PTDeclaration
             // branch.
             if ((index = strReturn.IndexOf(",")) > 0)
             {
-                String aa = strReturn.Substring(0, index);
-                String bb = strReturn.Substring(index + 1, strReturn.Length - index - 1);
-                g = double.Parse(aa);
-                j = double.Parse(bb);
+                String first = strReturn.Substring(0, index);
+                String second = strReturn.Substring(index + 1, strReturn.Length - index - 1);
+                g = double.Parse(first);
+                j = double.Parse(second);
                 this.grdvPTBase.SetRowCellValue(this.grdvPTBase.FocusedRowHandle, "F" + cBargetCode, g);
                 this.grdvPTBase.SetRowCellValue(this.grdvPTBase.FocusedRowHandle, FocusColumn, j);
             }
