@@ -1074,8 +1074,8 @@ namespace PeldaLin.IEDP.PTDeclaration
             TaxInfo.SDXMMX[] sDXMMXNames = TaxInfo.GetSDXMMXNames(code);
             for (int i = 0; i < sDXMMXNames.Length; i++)
             {
-                ImageComboBoxItem item2 = new ImageComboBoxItem(sDXMMXNames[i].name, sDXMMXNames[i].code, -1);
-                this.cmbitemMx.Properties.Items.Add(item2);
+                ImageComboBoxItem item = new ImageComboBoxItem(sDXMMXNames[i].name, sDXMMXNames[i].code, -1);
+                this.cmbitemMx.Properties.Items.Add(item);
             }
             // Choosing the first sub-type raises cmbitemMx_SelectedIndexChanged, which recomputes
             // unless isFirst is set.
@@ -1941,12 +1941,12 @@ namespace PeldaLin.IEDP.PTDeclaration
             }
             if (dr["SDXM_DM"] != null)
             {
-                string str2 = dr["SDXM_DM"].ToString();
-                if (str2 != "")
+                string itemCode = dr["SDXM_DM"].ToString();
+                if (itemCode != "")
                 {
                     // Category index from the item code. This must agree with the list order used
                     // in cmbItem_SelectedIndexChanged.
-                    this.cmbItem.Value = str2.Trim();
+                    this.cmbItem.Value = itemCode.Trim();
                     if (dr["SDXM_DM"].ToString() == "0400")
                     {
                         this.icbIndex = 0;
@@ -1990,8 +1990,8 @@ namespace PeldaLin.IEDP.PTDeclaration
             }
             if (dr["SDXMMXLX_DM"] != null)
             {
-                string str3 = dr["SDXMMXLX_DM"].ToString();
-                string str4 = dr["F05003901"].ToString();
+                string subTypeCode = dr["SDXMMXLX_DM"].ToString();
+                string subTypeName = dr["F05003901"].ToString();
                 // The sub-type is picked first by its stored name, then by its stored code.
                 if (dr["F05003901"].ToString() == "标准计算")
                 {
@@ -2007,11 +2007,11 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
                 // The code wins unless the name is 其他所得. For that item the item's own code was
                 // saved as the sub-type code.
-                if ((str3 != "") && (str4 != "其他所得"))
+                if ((subTypeCode != "") && (subTypeName != "其他所得"))
                 {
-                    this.cmbitemMx.Value = str3.Trim();
+                    this.cmbitemMx.Value = subTypeCode.Trim();
                 }
-                this.xmdm = str3;
+                this.xmdm = subTypeCode;
             }
             this.isFirst = false;
         }
@@ -2364,10 +2364,10 @@ namespace PeldaLin.IEDP.PTDeclaration
         /// </summary>
         private bool ValidGrczfw()
         {
-            string columnName = "F05003002";
-            string str2 = "F05003003";
-            string str3 = "F05003005";
-            string str4 = "F05003901";
+            string idTypeColumn = "F05003002";
+            string idCodeColumn = "F05003003";
+            string itemColumn = "F05003005";
+            string subTypeColumn = "F05003901";
             for (int i = 0; i < this.m_grid.GridDataSet.Tables[0].Rows.Count; i++)
             {
                 DataRow row = this.m_grid.GridDataSet.Tables[0].Rows[i];
@@ -2377,7 +2377,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 }
                 // A duplicate means the same ID type, ID number, item name and sub-type name as
                 // any other row already in the table.
-                if (((this.cmbItem.Text.Trim() != "其他所得") && (this.cmbitemMx.Value.ToString() == "0802")) && ((this.txtIDType.Text == row[columnName].ToString()) && (this.txtID.Text == row[str2].ToString())) && ((this.cmbItem.Text == row[str3].ToString()) && (this.cmbitemMx.Text == row[str4].ToString())))
+                if (((this.cmbItem.Text.Trim() != "其他所得") && (this.cmbitemMx.Value.ToString() == "0802")) && ((this.txtIDType.Text == row[idTypeColumn].ToString()) && (this.txtID.Text == row[idCodeColumn].ToString())) && ((this.cmbItem.Text == row[itemColumn].ToString()) && (this.cmbitemMx.Text == row[subTypeColumn].ToString())))
                 {
                     MessageDialog.Show(1070525, new object[0]);
                     this.cmbitemMx.Focus();
