@@ -240,8 +240,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 DataRow drExcel = dtExcel.Rows[i];
                 UpdateProgress.SetMessage("正在导入并计算第" + Convert.ToString(iIndex + 1) + "/" + dtExcel.Rows.Count + "条数据，请稍等...");
 
-                ImportOrUpdateRow(tableInfo, drExcel, dtMain, htMain, htGrid, cids[iIndex]);
-                int rowIndex = htGrid[drExcel["NSRID"].ToString()] == null ? m_grid.GridDataSet.Tables[0].Rows.Count - 1 : int.Parse(htGrid[drExcel["NSRID"].ToString()].ToString());
+                int rowIndex = ImportOrUpdateRow(tableInfo, drExcel, dtMain, htMain, htGrid, cids[iIndex]);
 
                 if (tableInfo.TableName == TableName.T05015)
                 {
@@ -278,8 +277,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 DataRow drExcel = dtExcel.Rows[i];
                 UpdateProgress.SetMessage("正在导入并计算第" + Convert.ToString(iIndex + 1) + "/" + dtExcel.Rows.Count + "条数据，请稍等...");
 
-                ImportOrUpdateRow(tableInfo, drExcel, dtMain, htMain, htGrid, cids[iIndex]);
-                int rowIndex = htGrid[drExcel["NSRID"].ToString()] == null ? m_grid.GridDataSet.Tables[0].Rows.Count - 1 : int.Parse(htGrid[drExcel["NSRID"].ToString()].ToString());
+                int rowIndex = ImportOrUpdateRow(tableInfo, drExcel, dtMain, htMain, htGrid, cids[iIndex]);
 
                 m_grid.InitTZExpressEngine(rowIndex);
                 m_grid.TableAutoCalculate(rowIndex, tableInfo.ColNameAotu);
@@ -307,7 +305,8 @@ namespace PeldaLin.IEDP.PTDeclaration
         /// <summary>
         /// 表格中没有该纳税人时新增记录，否则用导入数据覆盖已有记录
         /// </summary>
-        private void ImportOrUpdateRow(TableInfo tableInfo, DataRow drExcel, DataTable dtMain, Hashtable htMain, Hashtable htGrid, long cid)
+        /// <returns>the index of the grid row that was added or overwritten</returns>
+        private int ImportOrUpdateRow(TableInfo tableInfo, DataRow drExcel, DataTable dtMain, Hashtable htMain, Hashtable htGrid, long cid)
         {
             // Grid rows take precedence. When the taxpayer is already in the grid, the summary row
             // is not used and the existing row is overwritten.
@@ -324,6 +323,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     DataRow drMain = dtMain.Rows[location];
                     m_grid.NewRecord(tableInfo, drExcel, drMain, cid);
                 }
+                return m_grid.GridDataSet.Tables[0].Rows.Count - 1;
             }
             else
             {
@@ -337,6 +337,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                         drTemp[columnName] = drExcel.ItemArray[j];
                     }
                 }
+                return location;
             }
         }
 
