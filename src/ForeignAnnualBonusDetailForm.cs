@@ -456,14 +456,6 @@ namespace PeldaLin.IEDP.PTDeclaration
             // A newly added row is saved even without edits.
             if (IsChanged || m_grid.GridDataSet.Tables[0].Rows[m_RowHandle].RowState == DataRowState.Added)
             {
-                if (dteStart.DateTime.Equals(DateTime.MinValue))
-                {
-                    MessageDialog.Show(1070546);
-                    dteStart.Focus();
-                    return;
-                }
-
-
                 UpdateTable001();
 
             }
