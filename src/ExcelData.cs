@@ -734,12 +734,11 @@ namespace PeldaLin.IEDP.PTDeclaration
                 {
                     case "稿酬所得":
                         // Deduction rule: when income less allowed deduction is over 4000, 20% of
-                        // it is deducted (the deduction figure is 80% of the amount), otherwise a
-                        // flat 800. Example: income 5000, allowed deduction 0, gives deduction
-                        // 4000 and taxable 1000.
+                        // it is deducted, otherwise a flat 800. Example: income 5000, allowed
+                        // deduction 0, gives deduction 1000 and taxable 4000.
                         if (incomeAmount - amountForAllowDeduct > 4000)
                         {
-                            jmfy = (incomeAmount - amountForAllowDeduct) * new decimal(0.8);
+                            jmfy = (incomeAmount - amountForAllowDeduct) * new decimal(0.2);
                         }
                         else
                         {
@@ -751,7 +750,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     case "财产租赁所得":
                         if (incomeAmount - amountForAllowDeduct > 4000)
                         {
-                            jmfy = (incomeAmount - amountForAllowDeduct) * new decimal(0.8);
+                            jmfy = (incomeAmount - amountForAllowDeduct) * new decimal(0.2);
                         }
                         else
                         {
@@ -873,8 +872,8 @@ namespace PeldaLin.IEDP.PTDeclaration
                         ytse = incomeTaxableAmount * taxRate - direductTaxAmount;
                         break;
                     case "稿酬所得":
-                        // Royalty income from writing pays 70% of the normal tax: 1000 taxable ×
-                        // 0.2 × 0.7 = 140.
+                        // Royalty income from writing pays 70% of the normal tax: 4000 taxable ×
+                        // 0.2 × 0.7 = 560.
                         ytse = incomeTaxableAmount * taxRate * new decimal(0.7);
                         break;
                     default:
@@ -3373,7 +3372,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 case "稿酬所得":
                     if (incomeAmount - amountForAllowDeduct > 4000)
                     {
-                        jmfy = (incomeAmount - amountForAllowDeduct) * new decimal(0.8);
+                        jmfy = (incomeAmount - amountForAllowDeduct) * new decimal(0.2);
                     }
                     else
                     {
@@ -3385,7 +3384,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                 case "财产租赁所得":
                     if (incomeAmount - amountForAllowDeduct > 4000)
                     {
-                        jmfy = (incomeAmount - amountForAllowDeduct) * new decimal(0.8);
+                        jmfy = (incomeAmount - amountForAllowDeduct) * new decimal(0.2);
                     }
                     else
                     {

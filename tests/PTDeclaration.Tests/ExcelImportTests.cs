@@ -341,6 +341,26 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
         }
 
         [Fact]
+        public void NonWageRowAbove4000DeductsTwentyPercentAndTakesAReductionUpToItsTax()
+        {
+            string id = Id("11010119860101015");
+            AddTaxpayer("寅三", id);
+            string file = Workbook("非工资薪金收入",
+                Row("姓名", "寅三", "身份证照类型", "居民身份证", "身份证照号码", id, "所得项目", "劳务报酬所得", "所得项目类型", "设计", "收入额", 10000, "减免税额", 1000));
+            using (new Dialogs())
+            {
+                ExcelData data = new ExcelData(file, "非工资薪金收入");
+                Assert.Empty(data.GetInvalidData("非工资薪金收入").Rows);
+                // 10000 less 20% = 8000 taxable at 20%: 1600 due, 600 after the reduction.
+                DataRow row = data.GetDataTableForDB("非工资薪金收入", new System.Collections.ArrayList()).Tables[0].Rows[0];
+                Assert.Equal(2000m, Convert.ToDecimal(row["F05003014"]));
+                Assert.Equal(8000m, Convert.ToDecimal(row["F05003017"]));
+                Assert.Equal(1600m, Convert.ToDecimal(row["F05003020"]));
+                Assert.Equal(600m, Convert.ToDecimal(row["F05003022"]));
+            }
+        }
+
+        [Fact]
         public void BonusRowsNeedTheYearAndThePeriodsSalary()
         {
             string paid = Id("11010119850101013"), unpaid = Id("11010119850202014");
