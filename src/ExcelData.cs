@@ -4024,10 +4024,11 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 string idCode = Convert.ToString(dr[strSFZJHMColumn]);
                 string idType = Convert.ToString(dr[strSFZJLXColumn]);
-                // Only the first cached record per ID is taken, so a person with several records
-                // this period loses one per call.
+                // A T05003 record is matched on its income item and detail item as well, as the
+                // duplicate check does, so another income of the same person is kept.
                 DataRow[] drArr = cacheDataSet.Tables[tableName].Select(strSFZJLXColumn + "='"
-                    + idType + "' and " + strSFZJHMColumn + "='" + idCode + "'");
+                    + idType + "' and " + strSFZJHMColumn + "='" + idCode + "'"
+                    + (tableName == "T05003" ? " and F05003005='" + dr["F05003005"] + "' and F05003901='" + dr["F05003901"] + "'" : ""));
 
                 if (drArr.Length > 0)
                 {

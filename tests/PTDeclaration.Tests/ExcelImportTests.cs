@@ -361,6 +361,31 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
         }
 
         [Fact]
+        public void OverwritingAFiledRentalRowKeepsThePersonsOtherIncome()
+        {
+            string id = Id("11010119860202016");
+            AddTaxpayer("卯四", id);
+            long labour = SysInfo.GetAvailableID(), rental = SysInfo.GetAvailableID();
+            foreach (object[] income in new[] { new object[] { labour, "劳务报酬所得", "设计" }, new object[] { rental, "财产租赁所得", "个人出租房屋" } })
+            {
+                Assert.True(Dps.ExcuteCommandWithNonData("insert into T05003 (cID, NSRID, cYear, cPeriod, cTaxRegCode, YXBZ, F05003002, F05003003, F05003005, F05003901) "
+                    + "select @p0, ID, '2015', '03', '1', 'Y', '居民身份证', SFZZHM, @p1, @p2 from IEDP_NSRXX where SFZZHM = @p3", income[0], income[1], income[2], id));
+            }
+            string file = Workbook("非工资薪金收入",
+                Row("姓名", "卯四", "身份证照类型", "居民身份证", "身份证照号码", id, "所得项目", "财产租赁所得", "所得项目类型", "个人出租房屋", "收入额", 3000));
+            DataTable gridTable = Dps.QueryData("select * from T05003 where 1 = 0").Tables[0];
+            using (new Dialogs())
+            {
+                ExcelData data = new ExcelData(file, "非工资薪金收入");
+                DataTable exists = data.GetDataExistsInDBOrGrid("非工资薪金收入", new System.Collections.ArrayList(), gridTable);
+                Assert.Equal(new[] { 1 }, Reasons(exists).Keys);
+                Assert.True(data.DeleteDataExistsInDBAndGrid(exists, gridTable));
+            }
+            Assert.Equal(new object[] { labour }, Dps.QueryData("select cID from T05003 where cID in (@p0, @p1)", labour, rental).Tables[0]
+                .Rows.Cast<DataRow>().Select(r => (object)Convert.ToInt64(r[0])).ToArray());
+        }
+
+        [Fact]
         public void BonusRowsNeedTheYearAndThePeriodsSalary()
         {
             string paid = Id("11010119850101013"), unpaid = Id("11010119850202014");
