@@ -1634,6 +1634,8 @@ namespace PeldaLin.IEDP.PTDeclaration
             cacheDataSet = ImportData.GetIEDP_Columns4Import();
             DataTable dt = ImportData.GetPT_WA_BARGET().Tables[0];
             cacheDataSet.Tables.Add(dt.Copy());
+            // The 稿酬所得明细 sheet keeps its own row numbers, apart from the sheet loaded with it.
+            Hashtable invalidNum = dataTable.TableName == "稿酬所得明细" ? htForIEDP_GCSDMXB : htInvalidNum;
 
             foreach (DataColumn dc in dataTable.Columns)
             {
@@ -1643,7 +1645,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     foreach (DataRow dr in dataTable.Rows)
                     {
                         // intTemp counts data rows from 1 in table order, the same numbering
-                        // AddRowNumberColumn later puts in 行号, so keys in htInvalidNum match row
+                        // AddRowNumberColumn later puts in 行号, so keys in invalidNum match row
                         // numbers only while no rows are inserted or removed between the two
                         // steps.
                         intTemp = intTemp + 1;
@@ -1665,17 +1667,17 @@ namespace PeldaLin.IEDP.PTDeclaration
                                 // later through AddInvalidNum.
                                 if (dTemp > 9999999999.99m || dTemp < 0)
                                 {
-                                    if (!htInvalidNum.ContainsKey(intTemp))
+                                    if (!invalidNum.ContainsKey(intTemp))
                                     {
-                                        htInvalidNum.Add(intTemp, null);
+                                        invalidNum.Add(intTemp, null);
                                     }
                                 }
                             }
                             catch
                             {
-                                if (!htInvalidNum.ContainsKey(intTemp))
+                                if (!invalidNum.ContainsKey(intTemp))
                                 {
-                                    htInvalidNum.Add(intTemp, null);
+                                    invalidNum.Add(intTemp, null);
                                 }
                             }
                         }
