@@ -1596,7 +1596,7 @@ namespace PeldaLin.IEDP.PTDeclaration
                     // the remaining fields are set.
                     if (stergCode == "")
                     {
-                        m_dsTZData.Data.Tables[0].Rows.Remove(drSource);
+                        m_dsTZData.Data.Tables[0].Rows.Remove(dr);
                         return;
                     }
                     dr["sygs_dm"] = stergCode;
