@@ -2474,17 +2474,17 @@ namespace PeldaLin.IEDP.PTDeclaration
                     }
                     if (b.CBargetName.Equals("免征额"))
                     {
-                        // On the exemption column the edited value is compared with three times
-                        // SysInfo.CurrentJDSPGZ. For example, a base of 5000 warns above 15000.
-                        // Return or break both end the loop, so no formula after this barget is
-                        // recomputed for this edit.
-                        if (SysInfo.CurrentJDSPGZ * 3 < double.Parse(e.Value.ToString()))
+                        // When the exemption column itself is edited, its value is compared with
+                        // three times SysInfo.CurrentJDSPGZ. For example, a base of 5000 warns
+                        // above 15000, and the warning ends this edit's recalculation. Otherwise
+                        // the formulas after this barget are recomputed as usual.
+                        if (bChild == b && SysInfo.CurrentJDSPGZ * 3 < double.Parse(e.Value.ToString()))
                         {
                             //纳税人薪金超过从业地省府工资的三倍时提示
                             MessageDialog.Show(1070622, SysInfo.CurrentJDSPGZ.ToString());
                             return;
                         }
-                        break;
+                        continue;
                     }
                     if (sql.IndexOf("WAS") > -1) { continue; }
                     rutfExpression.rutfExpr.ExpressionEngine.Expression = sql;
