@@ -2468,6 +2468,10 @@ namespace PeldaLin.IEDP.PTDeclaration
                 if ((b.CBargetFrom != "1") && (b.CBargetFrom != "8") && !rutf.util.util.StringIsEmpty(b.CFormulaSQL))//是计算临时栏次
                 {
                     string sql = b.CFormulaSQL;
+                    // As in TableAutoCalculate, the T05007 deduction standard keeps the value
+                    // NewRecord copied from the source row.
+                    if (b.CBargetName.Equals("费用扣除标准") && m_TableInfo.TableName == TableName.T05007)
+                    { continue; }
                     if (b.CBargetName.Equals("费用扣除标准"))
                     {
                         sql = Declaration.GetFYKCBZ(m_TableInfo).ToString();
