@@ -904,11 +904,12 @@ namespace PeldaLin.IEDP.PTDeclaration
 
             dr["F05004008"] = this.cmbSSNF.Text;
 
-            if (DateTime.Parse(dr["F05004006"].ToString()) != DateTime.Parse(this.dteStart.Text))
+            // An empty picker keeps the stored date, and an empty stored date takes the picker's.
+            if (this.dteStart.Text != string.Empty && (dr["F05004006"] == DBNull.Value || DateTime.Parse(dr["F05004006"].ToString()) != DateTime.Parse(this.dteStart.Text)))
             {
                 dr["F05004006"] = DateTime.Parse(this.dteStart.Text);
             }
-            if (DateTime.Parse(dr["F05004007"].ToString()) != DateTime.Parse(this.dteEnd.Text))
+            if (this.dteEnd.Text != string.Empty && (dr["F05004007"] == DBNull.Value || DateTime.Parse(dr["F05004007"].ToString()) != DateTime.Parse(this.dteEnd.Text)))
             {
                 dr["F05004007"] = DateTime.Parse(this.dteEnd.Text);
             }

@@ -319,13 +319,13 @@ namespace PeldaLin.IEDP.PTDeclaration
                     dr["ModifiedTime"] = System.DateTime.Now;
                     dr["Operator"] = SysInfo.CurrentOperator;
 
-                    // Both the stored value and the picker text must parse as dates, otherwise
-                    // DateTime.Parse throws FormatException.
-                    if (DateTime.Parse(dr["F05001005"].ToString()) != System.DateTime.Parse(dteStart.Text))
+                    // An empty picker keeps the stored date, and an empty stored date takes the
+                    // picker's.
+                    if (dteStart.Text != string.Empty && (dr["F05001005"] == DBNull.Value || DateTime.Parse(dr["F05001005"].ToString()) != System.DateTime.Parse(dteStart.Text)))
                     {
                         dr["F05001005"] = System.DateTime.Parse(dteStart.Text);//不必须
                     }
-                    if (DateTime.Parse(dr["F05001006"].ToString()) != System.DateTime.Parse(dteEnd.Text))
+                    if (dteEnd.Text != string.Empty && (dr["F05001006"] == DBNull.Value || DateTime.Parse(dr["F05001006"].ToString()) != System.DateTime.Parse(dteEnd.Text)))
                     {
                         dr["F05001006"] = System.DateTime.Parse(dteEnd.Text);//不必须
                     }

@@ -551,6 +551,25 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
         }
 
         [Fact]
+        public void AnnualBonusWithoutDatesIsSavedOnClose()
+        {
+            using (Form host = new Form())
+            {
+                PTBaseGrid grid = GridWithRow(TableName.T05004, false, host);
+                DataRow row = grid.grdvPTBase.GetDataRow(grid.grdvPTBase.FocusedRowHandle);
+                row["F05004006"] = DBNull.Value;
+                row["F05004007"] = DBNull.Value;
+                WithMessages(() => OpenFromGrid<AnnualBonusIncomeForm>(grid, form =>
+                {
+                    Find<ComboBoxEdit>(form, "cmbSSNF").Text = SysInfo.GSSKSSYear;
+                    Find<SpinEdit>(form, "txtQNYCJE").Text = "24000";
+                    form.Close();
+                }));
+                Assert.Equal(2295.0, Convert.ToDouble(DbRow("T05004", FocusedCid(grid))["F05004042"]));
+            }
+        }
+
+        [Fact]
         public void PaidAndWithheldAboveTaxDueAreRefused()
         {
             using (Form host = new Form())

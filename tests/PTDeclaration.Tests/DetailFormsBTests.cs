@@ -266,6 +266,18 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
         }
 
         [Fact]
+        public void WageRowWithoutDatesIsSavedOnClose()
+        {
+            PTBaseGrid grid = OpenWithRow(TableName.T05001, NewTaxer());
+            Row(grid)["F05001005"] = DBNull.Value;
+            Row(grid)["F05001006"] = DBNull.Value;
+            DoubleClick(grid, Type("txtGZBNYF", "8000"), f => f.Close());
+            // Saved on "Yes" to the close prompt: 8000 - 3500 = 4500 at 10%, less 105.
+            Assert.Equal(345.0, SavedValue(grid, "T05001", "F05001022"));
+            Assert.Equal(DBNull.Value, Saved("T05001", Cid(grid))["F05001005"]);
+        }
+
+        [Fact]
         public void ActualTaxBelowOneIsShownAndSavedAsZero()
         {
             PTBaseGrid grid = OpenWithRow(TableName.T05001, NewTaxer());
