@@ -129,7 +129,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             {
                 this.textBox_ZBZL.Text = dr["ZBZL"].ToString();
             }
-            if (dr["CSDJRQ"] != null)
+            if (dr["CSDJRQ"] != DBNull.Value)
             {
                 dateTimePicker_CSDJRQ.Value = Convert.ToDateTime(dr["CSDJRQ"]);
             }

@@ -79,6 +79,8 @@ namespace PeldaLin.IEDP.PTDeclaration.Tests
         public void EditSavesTheFocusedVehicle()
         {
             SeedVehicles("2013-03");
+            // A stored vehicle may lack its registration date.
+            Assert.True(Dps.ExcuteCommandWithNonData("update TblCarShipInfo set CSDJRQ = null where FDJHM = 'FD0002' and BXGSSBSKSSNY = '2013-03'"));
             using (FormCarShipInfo form = OpenRegister("2013-03"))
             {
                 form.grdv_CCInfo.FocusedRowHandle = 1;
