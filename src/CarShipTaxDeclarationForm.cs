@@ -741,7 +741,7 @@ namespace PeldaLin.IEDP.PTDeclaration
             this.gridColumn_CCPH.OptionsFilter.AllowAutoFilter = false;
             this.gridColumn_CCPH.OptionsFilter.AllowFilter = false;
             this.gridColumn_CCPH.OptionsFilter.ImmediateUpdateAutoFilter = false;
-            this.gridColumn_CCPH.UnboundType = DevExpress.Data.UnboundColumnType.DateTime;
+            this.gridColumn_CCPH.UnboundType = DevExpress.Data.UnboundColumnType.Bound;
             this.gridColumn_CCPH.Visible = true;
             this.gridColumn_CCPH.VisibleIndex = 7;
             this.gridColumn_CCPH.Width = 84;
